@@ -16,7 +16,7 @@ namespace demo1
     {
         private string url;
         private FunctionAddress function;
-        private string serverAddress = "203.0.113.10/tp/public";
+        private string serverAddress = Environment.GetEnvironmentVariable("LISHIWANG_SERVER") ?? "203.0.113.10/tp/public";
         /// <summary>
         /// 与服务器交互所用的URl
         /// </summary>
@@ -134,7 +134,7 @@ namespace demo1
                 }
                 catch (Exception)
                 {
-                    new KnownException("Token刷新错误！");
+                    throw new KnownException("Token刷新错误！");
                 }
                 //换Token以后继续获取
 

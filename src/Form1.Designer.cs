@@ -92,6 +92,13 @@ namespace demo1 {
             this.pictureBox1 = new System.Windows.Forms.PictureBox();
             this.btLiShiJiLu = new System.Windows.Forms.Button();
             this.button1 = new System.Windows.Forms.Button();
+            this.btChangePassWork = new System.Windows.Forms.Button();
+            this.SetUp = new System.Windows.Forms.Button();
+            this.btSign = new System.Windows.Forms.Button();
+            this.button3 = new System.Windows.Forms.Button();
+            this.btLuckyDraw = new System.Windows.Forms.Button();
+            this.btHistoricalRecord = new System.Windows.Forms.Button();
+            this.btMoNiTouZhu = new System.Windows.Forms.Button();
             ( (System.ComponentModel.ISupportInitialize)( this.pbClose ) ).BeginInit();
             ( (System.ComponentModel.ISupportInitialize)( this.pbMinimize ) ).BeginInit();
             this.panelMainFrom.SuspendLayout();
@@ -789,6 +796,111 @@ namespace demo1 {
             this.button1.UseVisualStyleBackColor = false;
             this.button1.Click += new System.EventHandler(this.button1_Click);
             // 
+            // btChangePassWork
+            // 
+            this.btChangePassWork.BackColor = System.Drawing.Color.Transparent;
+            this.btChangePassWork.FlatAppearance.BorderSize = 0;
+            this.btChangePassWork.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.btChangePassWork.ForeColor = System.Drawing.Color.Black;
+            this.btChangePassWork.Location = new System.Drawing.Point(2, 215);
+            this.btChangePassWork.Name = "btChangePassWork";
+            this.btChangePassWork.Size = new System.Drawing.Size(58, 70);
+            this.btChangePassWork.TabIndex = 43;
+            this.btChangePassWork.Text = "修改密码";
+            this.btChangePassWork.TextAlign = System.Drawing.ContentAlignment.BottomCenter;
+            this.btChangePassWork.UseVisualStyleBackColor = false;
+            this.btChangePassWork.Click += new System.EventHandler(this.btChangePassWork_Click);
+            // 
+            // SetUp
+            // 
+            this.SetUp.BackColor = System.Drawing.Color.Transparent;
+            this.SetUp.FlatAppearance.BorderSize = 0;
+            this.SetUp.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.SetUp.ForeColor = System.Drawing.Color.Black;
+            this.SetUp.Location = new System.Drawing.Point(2, 289);
+            this.SetUp.Name = "SetUp";
+            this.SetUp.Size = new System.Drawing.Size(58, 70);
+            this.SetUp.TabIndex = 44;
+            this.SetUp.Text = "设置";
+            this.SetUp.TextAlign = System.Drawing.ContentAlignment.BottomCenter;
+            this.SetUp.UseVisualStyleBackColor = false;
+            this.SetUp.Click += new System.EventHandler(this.SetUp_Click);
+            // 
+            // btSign
+            // 
+            this.btSign.BackColor = System.Drawing.Color.Transparent;
+            this.btSign.FlatAppearance.BorderSize = 0;
+            this.btSign.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.btSign.ForeColor = System.Drawing.Color.Black;
+            this.btSign.Location = new System.Drawing.Point(2, 363);
+            this.btSign.Name = "btSign";
+            this.btSign.Size = new System.Drawing.Size(58, 70);
+            this.btSign.TabIndex = 45;
+            this.btSign.Text = "签到";
+            this.btSign.TextAlign = System.Drawing.ContentAlignment.BottomCenter;
+            this.btSign.UseVisualStyleBackColor = false;
+            this.btSign.Click += new System.EventHandler(this.btSign_Click);
+            // 
+            // button3
+            // 
+            this.button3.BackColor = System.Drawing.Color.Transparent;
+            this.button3.FlatAppearance.BorderSize = 0;
+            this.button3.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.button3.ForeColor = System.Drawing.Color.Black;
+            this.button3.Location = new System.Drawing.Point(2, 437);
+            this.button3.Name = "button3";
+            this.button3.Size = new System.Drawing.Size(58, 70);
+            this.button3.TabIndex = 46;
+            this.button3.Text = "积分赠送";
+            this.button3.TextAlign = System.Drawing.ContentAlignment.BottomCenter;
+            this.button3.UseVisualStyleBackColor = false;
+            this.button3.Click += new System.EventHandler(this.button3_Click);
+            // 
+            // btLuckyDraw
+            // 
+            this.btLuckyDraw.BackColor = System.Drawing.Color.Transparent;
+            this.btLuckyDraw.FlatAppearance.BorderSize = 0;
+            this.btLuckyDraw.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.btLuckyDraw.ForeColor = System.Drawing.Color.Black;
+            this.btLuckyDraw.Location = new System.Drawing.Point(2, 511);
+            this.btLuckyDraw.Name = "btLuckyDraw";
+            this.btLuckyDraw.Size = new System.Drawing.Size(58, 70);
+            this.btLuckyDraw.TabIndex = 47;
+            this.btLuckyDraw.Text = "抽奖";
+            this.btLuckyDraw.TextAlign = System.Drawing.ContentAlignment.BottomCenter;
+            this.btLuckyDraw.UseVisualStyleBackColor = false;
+            this.btLuckyDraw.Click += new System.EventHandler(this.btLuckyDraw_Click);
+            // 
+            // btHistoricalRecord
+            // 
+            this.btHistoricalRecord.BackColor = System.Drawing.Color.Transparent;
+            this.btHistoricalRecord.FlatAppearance.BorderSize = 0;
+            this.btHistoricalRecord.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.btHistoricalRecord.ForeColor = System.Drawing.Color.Black;
+            this.btHistoricalRecord.Location = new System.Drawing.Point(2, 585);
+            this.btHistoricalRecord.Name = "btHistoricalRecord";
+            this.btHistoricalRecord.Size = new System.Drawing.Size(58, 70);
+            this.btHistoricalRecord.TabIndex = 48;
+            this.btHistoricalRecord.Text = "历史记录";
+            this.btHistoricalRecord.TextAlign = System.Drawing.ContentAlignment.BottomCenter;
+            this.btHistoricalRecord.UseVisualStyleBackColor = false;
+            this.btHistoricalRecord.Click += new System.EventHandler(this.btHistoricalRecord_Click);
+            // 
+            // btMoNiTouZhu
+            // 
+            this.btMoNiTouZhu.BackColor = System.Drawing.Color.Transparent;
+            this.btMoNiTouZhu.FlatAppearance.BorderSize = 0;
+            this.btMoNiTouZhu.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.btMoNiTouZhu.ForeColor = System.Drawing.Color.Black;
+            this.btMoNiTouZhu.Location = new System.Drawing.Point(2, 659);
+            this.btMoNiTouZhu.Name = "btMoNiTouZhu";
+            this.btMoNiTouZhu.Size = new System.Drawing.Size(58, 70);
+            this.btMoNiTouZhu.TabIndex = 49;
+            this.btMoNiTouZhu.Text = "模拟投注";
+            this.btMoNiTouZhu.TextAlign = System.Drawing.ContentAlignment.BottomCenter;
+            this.btMoNiTouZhu.UseVisualStyleBackColor = false;
+            this.btMoNiTouZhu.Click += new System.EventHandler(this.btMoNiTouZhu_Click);
+            // 
             // Form1
             // 
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
@@ -797,6 +909,13 @@ namespace demo1 {
             this.BackgroundImageLayout = System.Windows.Forms.ImageLayout.None;
             this.ClientSize = new System.Drawing.Size(1100, 750);
             this.Controls.Add(this.button1);
+            this.Controls.Add(this.btChangePassWork);
+            this.Controls.Add(this.SetUp);
+            this.Controls.Add(this.btSign);
+            this.Controls.Add(this.button3);
+            this.Controls.Add(this.btLuckyDraw);
+            this.Controls.Add(this.btHistoricalRecord);
+            this.Controls.Add(this.btMoNiTouZhu);
             this.Controls.Add(this.panelLiShiJiLu);
             this.Controls.Add(this.btLiShiJiLu);
             this.Controls.Add(this.pictureBox1);
@@ -897,5 +1016,12 @@ namespace demo1 {
         private System.Windows.Forms.PictureBox pictureBox2;
         private System.Windows.Forms.Label label2;
         private System.Windows.Forms.Button button1;
+        private System.Windows.Forms.Button btChangePassWork;
+        private System.Windows.Forms.Button SetUp;
+        private System.Windows.Forms.Button btSign;
+        private System.Windows.Forms.Button button3;
+        private System.Windows.Forms.Button btLuckyDraw;
+        private System.Windows.Forms.Button btHistoricalRecord;
+        private System.Windows.Forms.Button btMoNiTouZhu;
     }
 }

@@ -1,4 +1,3 @@
-using demo1.DataClass;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
@@ -765,6 +764,10 @@ namespace demo1 {
             lishi = newWindow(lishi);
             lishi.Show();
         }
+        private void btMoNiTouZhu_Click( object sender, EventArgs e ) {
+            moniTouZhu = newWindow(moniTouZhu);
+            moniTouZhu.Show();
+        }
 
         /// <summary>
         /// One tick retries every flagged source, then the timer stops. MainFromRefresh also starts
@@ -1288,7 +1291,7 @@ namespace demo1 {
         }
 
         private void lbRefresh_Click( object sender, EventArgs e ) {
-
+            refReshData?.Invoke();
         }
 
         private void pictureBox2_Click( object sender, EventArgs e ) {

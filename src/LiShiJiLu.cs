@@ -1,4 +1,3 @@
-using DownloadData;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;

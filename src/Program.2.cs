@@ -133,11 +133,11 @@ namespace demo1
         /// <typeparam name="T"></typeparam>
         /// <param name="form1"></param>
         /// <returns></returns>
-        public static T newWindow<T>(object form1) where T : new()
+        public static T newWindow<T>(T form1) where T : new()
         {
             // A null form1 casts to a null Form and yields a new T; a non-null form1 that is not a
             // Form throws InvalidCastException.
-            Form form = (Form)form1;
+            Form form = (Form)(object)form1;
             if (form == null || form.IsDisposed)
             {
                 return new T();

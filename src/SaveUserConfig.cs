@@ -1,9 +1,7 @@
 using System.Security.Cryptography;
-using Jonas.Common;
 using System.Reflection.Emit;
 using System.Windows.Forms.DataVisualization.Charting;
 using System.Windows.Forms;
-using WindowsFormsControlLibrary.控件库;
 
 namespace demo1
 {

@@ -1,0 +1,185 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using PlanServerStub;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace demo1.Tests
+{
+    /// <summary>
+    /// One UI thread with a message loop for the whole run, the server stand-in on a free port,
+    /// and a catcher that answers every MessageBox and keeps its text.
+    /// </summary>
+    public static class Ui
+    {
+        static Control marshal;
+        public static readonly List<string> Messages = new List<string>();
+        public static PlanServer Server;
+
+        /// <summary>Started once, by the first test.</summary>
+        public static void Start()
+        {
+            if (marshal != null)
+            {
+                return;
+            }
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
+            listener.Stop();
+            Server = new PlanServer(port);
+            Server.Start();
+            Environment.SetEnvironmentVariable("LISHIWANG_SERVER", "127.0.0.1:" + port + "/tp/public");
+
+            var ready = new ManualResetEvent(false);
+            var thread = new Thread(() =>
+            {
+                marshal = new Control();
+                IntPtr handle = marshal.Handle;
+                var catcher = new System.Windows.Forms.Timer { Interval = 50 };
+                catcher.Tick += (s, e) =>
+                {
+                    foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
+                    {
+                        lock (Messages) Messages.Add((string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box));
+                        box.DialogResult = DialogResult.OK;
+                        box.Close();
+                    }
+                };
+                catcher.Start();
+                Application.ThreadException += (s, e) => { lock (Messages) Messages.Add("异常：" + e.Exception); };
+                ready.Set();
+                Application.Run();
+            });
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.IsBackground = true;
+            thread.Start();
+            ready.WaitOne();
+        }
+
+        /// <summary>Runs on the UI thread without waiting, as a click would (a modal dialog may follow).</summary>
+        public static void Post(Action action) => marshal.BeginInvoke(new Action(() =>
+        {
+            try { action(); } catch (Exception e) { lock (Messages) Messages.Add("异常：" + e); }
+        }));
+
+        public static T Run<T>(Func<T> func) => (T)marshal.Invoke(func);
+
+        public static void Run(Action action) => marshal.Invoke(action);
+
+        /// <summary>Waits until the condition, checked on the UI thread, holds.</summary>
+        public static void WaitFor(Func<bool> condition, string what, int seconds = 20)
+        {
+            DateTime end = DateTime.Now.AddSeconds(seconds);
+            while (!Run(condition))
+            {
+                Assert.True(DateTime.Now < end, "timed out waiting for " + what + "; messages: " + string.Join(" | ", Messages) + "; forms: " + Run(() => string.Join(", ", Application.OpenForms.Cast<Form>().Select(f => f.GetType().Name + (f.Visible ? "+" : "-") + (f.Enabled ? "e" : "d") + (f.CanSelect ? "s" : "n") + " token=" + UserConfig.Token + " user=" + UserConfig.UserName + " btn=" + (f is Denglu ? Get<Button>(f, "btLogin").CanSelect + "" : "")))));
+                Thread.Sleep(50);
+            }
+        }
+
+        public static T Open<T>() where T : Form => Run(() => Application.OpenForms.OfType<T>().LastOrDefault(f => f.Visible));
+
+        public static T WaitOpen<T>() where T : Form
+        {
+            WaitFor(() => Application.OpenForms.OfType<T>().Any(f => f.Visible), typeof(T).Name + " to open");
+            return Open<T>();
+        }
+
+        /// <summary>Waits for a MessageBox with this text in it and removes it from the list.</summary>
+        public static string WaitMessage(string part, int seconds = 20)
+        {
+            string found = null;
+            WaitFor(() =>
+            {
+                lock (Messages) found = Messages.FirstOrDefault(m => m.Contains(part));
+                return found != null;
+            }, "a message with " + part, seconds);
+            lock (Messages) Messages.Remove(found);
+            return found;
+        }
+
+        /// <summary>A private field of a form, such as one of its controls.</summary>
+        public static T Get<T>(object owner, string name) =>
+            (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(owner);
+
+        public static string Text(object owner, string control) => Run(() => Get<Control>(owner, control).Text);
+
+        public static void Click(object owner, string button) => Post(() => Get<Button>(owner, button).PerformClick());
+
+        public static void Type(object owner, string box, string text) => Run(() => { Get<Control>(owner, box).Text = text; });
+
+        public static string ConfigPath => AppDomain.CurrentDomain.SetupInformation.ApplicationBase + "config.ini";
+
+        static int users;
+        public static string NewUserName() => "u" + DateTime.Now.Ticks % 100000000 + "_" + Interlocked.Increment(ref users);
+    }
+
+    /// <summary>Every test starts with no window open and no saved config, and ends closing what it opened.</summary>
+    public abstract class UiTest : IDisposable
+    {
+        protected UiTest()
+        {
+            Ui.Start();
+            File.Delete(Ui.ConfigPath);
+            lock (Ui.Messages) Ui.Messages.Clear();
+            Ui.Server.TokenLifetime = TimeSpan.FromHours(2);
+            Ui.Server.Clock = () => DateTime.Now;
+            UserConfig.EvenHanging = 2;
+            UserConfig.QQUseNun = false;
+            UserConfig.QQUsePictre = false;
+            UserConfig.QQConcludingRemarks = null;
+            UserConfig.SimulationData = null;
+            UserConfig.ChooseCity = 1;
+        }
+
+        /// <summary>Starts the program's login form as Program.Main does.</summary>
+        protected Denglu StartLogin()
+        {
+            Ui.Post(() => new Denglu().Show());
+            return Ui.WaitOpen<Denglu>();
+        }
+
+        /// <summary>Registers a new user through the login form and logs in; membership first set when given.</summary>
+        protected Form1 Login(string user, DateTime? overTime = null, bool remember = false)
+        {
+            Denglu login = StartLogin();
+            Ui.Type(login, "tbUserName", user);
+            Ui.Type(login, "tbPassWord", "secret1");
+            Ui.Click(login, "btRegister");
+            Ui.WaitMessage("注册成功");
+            if (overTime != null)
+            {
+                Ui.Server.SetOverTime(user, overTime.Value);
+            }
+            Ui.Run(() => Ui.Get<CheckBox>(login, "cbSavePassWork").Checked = remember);
+            Ui.Click(login, "btLogin");
+            return Ui.WaitOpen<Form1>();
+        }
+
+        public void Dispose()
+        {
+            Thread.Sleep(300);
+            Ui.Run(() =>
+            {
+                foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+                {
+                    if (form.Modal)
+                    {
+                        form.DialogResult = DialogResult.Cancel;
+                    }
+                    form.Close();
+                }
+            });
+            Thread.Sleep(300);
+        }
+    }
+}
