@@ -259,12 +259,14 @@ namespace PlanServerStub
                     {
                         DateTime day = ParseDay(Get("date"));
                         int drawn = DrawnPhases(day, now);
+                        if (drawn == 0) return Msg("1301", "暂无数据");
                         var data = Enumerable.Range(1, drawn).Reverse().Select(p => new { num = p.ToString("000"), number = Draw(Lottery(stu), day, p) }).ToArray();
                         return Msg("200", "ok", data);
                     }
                 case "historyplan":
                     {
                         DateTime day = ParseDay(Get("date"));
+                        if (DrawnPhases(day, now) == 0) return Msg("1301", "暂无数据");
                         return Msg("200", "ok", new { plan = string.Join("\n", Plan(Lottery(stu), day, now).Select(w => w.Line())) });
                     }
                 case "chart":
