@@ -115,6 +115,21 @@ namespace demo1.Tests
 
         public static void Click(object owner, string button) => Post(() => Get<Button>(owner, button).PerformClick());
 
+        /// <summary>Clicks any control, a label or a picture as well as a button.</summary>
+        public static void ClickControl(object owner, string control) => Post(() =>
+            typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Get<Control>(owner, control), new object[] { EventArgs.Empty }));
+
+        /// <summary>What another client sends the server, outside the program.</summary>
+        public static string PostToServer(string path, string data)
+        {
+            using (var client = new WebClient())
+            {
+                client.Headers[HttpRequestHeader.ContentType] = "application/x-www-form-urlencoded";
+                client.Encoding = System.Text.Encoding.UTF8;
+                return client.UploadString(Server.Root + path, data);
+            }
+        }
+
         public static void Type(object owner, string box, string text) => Run(() => { Get<Control>(owner, box).Text = text; });
 
         public static string ConfigPath => AppDomain.CurrentDomain.SetupInformation.ApplicationBase + "config.ini";
@@ -133,6 +148,7 @@ namespace demo1.Tests
             lock (Ui.Messages) Ui.Messages.Clear();
             Ui.Server.TokenLifetime = TimeSpan.FromHours(2);
             Ui.Server.Clock = () => DateTime.Now;
+            Ui.Server.Version = "1.07";
             UserConfig.EvenHanging = 2;
             UserConfig.QQUseNun = false;
             UserConfig.QQUsePictre = false;
