@@ -86,6 +86,11 @@ namespace demo1.Tests
             }
         }
 
+        /// <summary>The newest shown drop-down of this type (drop-downs are not in Application.OpenForms).</summary>
+        public static T OpenDropDown<T>() where T : ToolStripDropDown => Run(() =>
+            ((List<WeakReference>)typeof(ToolStripManager).GetField("toolstrips", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null))
+                .Select(w => w.Target).OfType<T>().LastOrDefault(d => d.Visible));
+
         public static T Open<T>() where T : Form => Run(() => Application.OpenForms.OfType<T>().LastOrDefault(f => f.Visible));
 
         public static T WaitOpen<T>() where T : Form
@@ -162,6 +167,22 @@ namespace demo1.Tests
         {
             Ui.Post(() => new Denglu().Show());
             return Ui.WaitOpen<Denglu>();
+        }
+
+        /// <summary>Lines of a list box.</summary>
+        protected static List<string> Lines(object owner, string listBox) =>
+            Ui.Run(() => Ui.Get<ListBox>(owner, listBox).Items.Cast<object>().Select(i => i.ToString()).ToList());
+
+        /// <summary>Rows of a list view, the cells of each joined by "|".</summary>
+        protected static List<string> Rows(object owner, string listView) =>
+            Ui.Run(() => Ui.Get<ListView>(owner, listView).Items.Cast<ListViewItem>().Select(i => string.Join("|", i.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(c => c.Text))).ToList());
+
+        /// <summary>Fixes the server's clock at a moment of today with draws and plan windows.</summary>
+        protected static DateTime FixClock(int hour = 12, int minute = 5)
+        {
+            DateTime at = DateTime.Today.AddHours(hour).AddMinutes(minute);
+            Ui.Server.Clock = () => at;
+            return at;
         }
 
         /// <summary>Registers a new user through the login form and logs in; membership first set when given.</summary>
