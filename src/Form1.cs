@@ -103,6 +103,9 @@ namespace demo1 {
             NewMainFormLoad();
         }
         private void NewMainFormLoad() {
+            // The placeholder replaces what was shown, so the next response is loaded even when
+            // it carries the same issue number (another city's draw at the same time).
+            fromData = null;
             MainFromLoad();
             MainFromRefresh();
         }

@@ -32,13 +32,13 @@ namespace demo1
 
         private static void readIni()
         {
-            StringBuilder strUserName = new StringBuilder();
+            StringBuilder strUserName = new StringBuilder(50);
             StringBuilder strPassWork = new StringBuilder(1024);
-            StringBuilder strChooseCity = new StringBuilder();
-            StringBuilder strEvenHanging = new StringBuilder();
-            StringBuilder strQQConcludingRemarks = new StringBuilder();
-            StringBuilder strQQUseNun = new StringBuilder();
-            StringBuilder strQQUsePictre = new StringBuilder();
+            StringBuilder strChooseCity = new StringBuilder(50);
+            StringBuilder strEvenHanging = new StringBuilder(50);
+            StringBuilder strQQConcludingRemarks = new StringBuilder(50);
+            StringBuilder strQQUseNun = new StringBuilder(50);
+            StringBuilder strQQUsePictre = new StringBuilder(50);
             try
             {
                 if (File.Exists(path))
