@@ -214,6 +214,11 @@ namespace demo1.Tests
                         form.DialogResult = DialogResult.Cancel;
                     }
                     form.Close();
+                    // A hidden window (the main window after logging out) is not closed by Close.
+                    if (!form.IsDisposed)
+                    {
+                        form.Dispose();
+                    }
                 }
             });
             Thread.Sleep(300);
