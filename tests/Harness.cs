@@ -21,6 +21,18 @@ namespace demo1.Tests
     public static class Ui
     {
         static Control marshal;
+        static readonly HashSet<Form> handled = new HashSet<Form>();
+        static DateTime lastBox;
+
+        /// <summary>Waits until no message box has come for half a second.</summary>
+        public static void WaitQuiet()
+        {
+            DateTime end = DateTime.Now.AddSeconds(10);
+            while (DateTime.Now < end && (DateTime.Now - lastBox).TotalMilliseconds < 500 || Run(() => Application.OpenForms.Cast<Form>().Any(f => f.GetType().Name == "MessageBoxForm")) && DateTime.Now < end)
+            {
+                Thread.Sleep(100);
+            }
+        }
         public static readonly List<string> Messages = new List<string>();
         public static PlanServer Server;
 
@@ -49,7 +61,13 @@ namespace demo1.Tests
                 {
                     foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
                     {
+                        if (handled.Contains(box))
+                        {
+                            continue;
+                        }
+                        handled.Add(box);
                         lock (Messages) Messages.Add((string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box));
+                        lastBox = DateTime.Now;
                         box.DialogResult = DialogResult.OK;
                         box.Close();
                     }
@@ -71,9 +89,19 @@ namespace demo1.Tests
             try { action(); } catch (Exception e) { lock (Messages) Messages.Add("异常：" + e); }
         }));
 
-        public static T Run<T>(Func<T> func) => (T)marshal.Invoke(func);
+        /// <summary>Runs on the UI thread and waits; a UI thread stuck for a minute fails the test.</summary>
+        public static T Run<T>(Func<T> func)
+        {
+            if (!marshal.InvokeRequired)
+            {
+                return func();
+            }
+            IAsyncResult result = marshal.BeginInvoke(func);
+            Assert.True(result.AsyncWaitHandle.WaitOne(TimeSpan.FromMinutes(1)), "the UI thread is stuck");
+            return (T)marshal.EndInvoke(result);
+        }
 
-        public static void Run(Action action) => marshal.Invoke(action);
+        public static void Run(Action action) => Run(() => { action(); return 0; });
 
         /// <summary>Waits until the condition, checked on the UI thread, holds.</summary>
         public static void WaitFor(Func<bool> condition, string what, int seconds = 20)
@@ -81,7 +109,7 @@ namespace demo1.Tests
             DateTime end = DateTime.Now.AddSeconds(seconds);
             while (!Run(condition))
             {
-                Assert.True(DateTime.Now < end, "timed out waiting for " + what + "; messages: " + string.Join(" | ", Messages) + "; forms: " + Run(() => string.Join(", ", Application.OpenForms.Cast<Form>().Select(f => f.GetType().Name + (f.Visible ? "+" : "-") + (f.Enabled ? "e" : "d") + (f.CanSelect ? "s" : "n") + " token=" + UserConfig.Token + " user=" + UserConfig.UserName + " btn=" + (f is Denglu ? Get<Button>(f, "btLogin").CanSelect + "" : "")))));
+                Assert.True(DateTime.Now < end, "timed out waiting for " + what + "; messages: " + string.Join(" | ", Snapshot()) + "; forms: " + Run(() => string.Join(", ", Application.OpenForms.Cast<Form>().Select(f => f.GetType().Name + (f.Visible ? "+" : "-") + (f.Enabled ? "e" : "d") + (f.CanSelect ? "s" : "n") + " token=" + UserConfig.Token + " user=" + UserConfig.UserName + " btn=" + (f is Denglu ? Get<Button>(f, "btLogin").CanSelect + "" : "")))));
                 Thread.Sleep(50);
             }
         }
@@ -89,7 +117,7 @@ namespace demo1.Tests
         /// <summary>The newest shown drop-down of this type (drop-downs are not in Application.OpenForms).</summary>
         public static T OpenDropDown<T>() where T : ToolStripDropDown => Run(() =>
             ((List<WeakReference>)typeof(ToolStripManager).GetField("toolstrips", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null))
-                .Select(w => w.Target).OfType<T>().LastOrDefault(d => d.Visible));
+                .ToArray().Select(w => w.Target).OfType<T>().LastOrDefault(d => d.Visible));
 
         public static T Open<T>() where T : Form => Run(() => Application.OpenForms.OfType<T>().LastOrDefault(f => f.Visible));
 
@@ -97,6 +125,11 @@ namespace demo1.Tests
         {
             WaitFor(() => Application.OpenForms.OfType<T>().Any(f => f.Visible), typeof(T).Name + " to open");
             return Open<T>();
+        }
+
+        static List<string> Snapshot()
+        {
+            lock (Messages) return Messages.ToList();
         }
 
         /// <summary>Waits for a MessageBox with this text in it and removes it from the list.</summary>
@@ -202,9 +235,37 @@ namespace demo1.Tests
             return Ui.WaitOpen<Form1>();
         }
 
+        /// <summary>Stops the cost previews' timers (System.Timers) of the recharge pages in this control.</summary>
+        static void StopPreviewTimers(Control control)
+        {
+            foreach (FieldInfo field in control.GetType().GetFields(BindingFlags.NonPublic | BindingFlags.Instance).Where(f => f.FieldType == typeof(System.Timers.Timer)))
+            {
+                ((System.Timers.Timer)field.GetValue(control))?.Stop();
+            }
+            foreach (Control child in control.Controls)
+            {
+                StopPreviewTimers(child);
+            }
+        }
+
         public void Dispose()
         {
-            Thread.Sleep(300);
+            // Timers stopped first, and the downloads already started let finish, before the windows go.
+            Ui.WaitQuiet();
+            Ui.Run(() =>
+            {
+                foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+                {
+                    StopPreviewTimers(form);
+                    var components = form.GetType().GetField("components", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(form) as System.ComponentModel.IContainer;
+                    foreach (var timer in components?.Components.OfType<System.Windows.Forms.Timer>() ?? Enumerable.Empty<System.Windows.Forms.Timer>())
+                    {
+                        timer.Stop();
+                    }
+                }
+            });
+            Thread.Sleep(1000);
+            Ui.WaitQuiet();
             Ui.Run(() =>
             {
                 foreach (Form form in Application.OpenForms.Cast<Form>().ToList())

@@ -21,6 +21,13 @@ namespace demo1.Tests
             {
                 Ui.Click(main, button);
                 Ui.WaitFor(() => Application.OpenForms.Cast<Form>().Any(f => f.GetType() == window && f.Visible), window.Name);
+                if (window == typeof(LiShiJiLu))
+                {
+                    // Its downloads write into it when they end: they end before it closes.
+                    LiShiJiLu history = Ui.Open<LiShiJiLu>();
+                    Ui.WaitFor(() => Lines(history, "listBox").Count > 1 && Rows(history, "lvHistoricalLottery").Count > 1
+                        && Ui.Get<Panel>(history, "panel1").Controls.Find("newChart", true).Any(), "the history window loaded");
+                }
                 Ui.Run(() => Application.OpenForms.Cast<Form>().First(f => f.GetType() == window).Close());
                 Ui.WaitFor(() => !Application.OpenForms.Cast<Form>().Any(f => f.GetType() == window && f.Visible) && main.Enabled, window.Name + " closed");
             }

@@ -110,7 +110,7 @@ namespace PlanServerStub
                 {
                     HttpListenerContext context;
                     try { context = listener.GetContext(); } catch (Exception) { return; }
-                    ThreadPool.QueueUserWorkItem(_ => Serve(context));
+                    new Thread(() => Serve(context)) { IsBackground = true }.Start();
                 }
             }) { IsBackground = true };
             thread.Start();
@@ -429,6 +429,14 @@ namespace PlanServerStub
 
         /// <summary>The day's windows that can be shown by now: those whose preceding draw is out.</summary>
         public List<Window> Plan(int lid, DateTime day, DateTime now)
+        {
+            lock (planCache)
+            {
+                return PlanOf(lid, day, now);
+            }
+        }
+
+        List<Window> PlanOf(int lid, DateTime day, DateTime now)
         {
             int drawn = DrawnPhases(day, now);
             string key = $"{lid}|{day:yyyy-MM-dd}";

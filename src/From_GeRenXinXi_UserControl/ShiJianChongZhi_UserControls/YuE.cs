@@ -148,7 +148,8 @@ namespace demo1.From_GeRenXinXi_UserControl.ShiJianChongZhi_UserControls
 
             // Elapsed runs on a pool thread, so the label is updated through Invoke. The timer
             // fires every 100 ms until a request succeeds, because Stop is only reached after the
-            // update.
+            // update. The timer of the previous edit is stopped first, as JiFen does.
+            tiBalance?.Stop();
             tiBalance = new System.Timers.Timer(100);//新建计时器，第一个参数为毫秒值,1000就是1秒
             tiBalance.Elapsed += new System.Timers.ElapsedEventHandler(tiBalance_Enabled);//开始
             tiBalance.Start();
