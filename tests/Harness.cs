@@ -68,8 +68,12 @@ namespace demo1.Tests
                         handled.Add(box);
                         lock (Messages) Messages.Add((string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box));
                         lastBox = DateTime.Now;
-                        box.DialogResult = DialogResult.OK;
-                        box.Close();
+                        // A message box shown by a download thread is answered on that thread.
+                        box.BeginInvoke(new Action(() =>
+                        {
+                            box.DialogResult = DialogResult.OK;
+                            box.Close();
+                        }));
                     }
                 };
                 catcher.Start();
