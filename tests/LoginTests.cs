@@ -78,13 +78,15 @@ namespace demo1.Tests
             Assert.DoesNotContain(Ui.Messages, m => m.Contains("Token"));
         }
 
-        [Fact(Skip = "hangs under Mono: the message box that a download thread shows blocks the UI thread")]
+        [Fact]
         public void LoginElsewhereEndsThisSessionWithTheServersMessage()
         {
             string user = Ui.NewUserName();
             Form1 main = Login(user, DateTime.Now.AddDays(30));
+            Ui.WaitFor(() => Ui.Get<ListBox>(main, "listBox").Items.Cast<string>().Any(l => l.Contains("历史王五星独胆")), "the plan");
             Ui.PostToServer("login", "username=" + user + "&password=secret1&soft_id=2&phone=2");
-            Ui.ClickControl(main, "btMainForm");
+            // The sign-in page asks on the UI thread (Mono's drawing fails when a download thread shows a box).
+            Ui.Click(main, "btSign");
             Ui.WaitMessage("账号在其他地方登录");
             Ui.WaitFor(() => !main.Visible && Ui.Open<Denglu>() != null, "the login form back");
         }
