@@ -24,6 +24,7 @@ namespace demo1.Tests
             Form1 main = Login(user);
             Ui.Click(main, "btChangePassWork");
             XiuGaiMiMaUserControl change = Ui.Get<XiuGaiMiMaUserControl>(Ui.WaitOpen<XiuGaiMiMa>(), "xiuGaiMiMaUserControl1");
+            Assert.True(Ui.InsideWindow(change, "button1"), "确定 lies outside the window");
             Ui.Type(change, "wtbOldPassword", "secret1");
             Ui.Type(change, "wtbNewPassword", "short");
             Ui.Type(change, "wtbRepeatNewPassword", "short");
@@ -57,6 +58,7 @@ namespace demo1.Tests
             ShiJianChongZhi recharge = Ui.WaitOpen<ShiJianChongZhi>();
             ChonZhiMa code = Ui.Get<ChonZhiMa>(recharge, "chonZhiMa1");
             Ui.WaitFor(() => Ui.Get<LinkLabel>(code, "llb1").Visible, "the purchase links");
+            Assert.True(Ui.InsideWindow(code, "btRecharge") && Ui.InsideWindow(code, "llb3"), "the code page lies outside the window");
             Assert.Equal("购买30天充值码", Ui.Text(code, "llb1"));
             Assert.StartsWith(Ui.Server.Root + "buy", Ui.Run(() => Ui.Get<LinkLabel>(code, "llb1").Links[0].LinkData.ToString()));
             Ui.Type(code, "tbnRechargeCode", "ABCD1234");
@@ -67,6 +69,7 @@ namespace demo1.Tests
             JiFen score = Ui.Get<JiFen>(recharge, "jiFen1");
             More_Text_Button packages = Ui.Get<More_Text_Button>(score, "more_Text_BtIntegral");
             Ui.WaitFor(() => packages.ButtonGroup?.Count == 3, "the score packages");
+            Assert.True(Ui.InsideWindow(score, "btIntegralRecharge"), "the score page's confirm lies outside the window");
             Ui.Run(() => packages.Controls.OfType<Button>().ElementAt(1).PerformClick());
             Assert.True(Ui.Run(() => packages.UseThisButton && packages.CheckType == 1));
             Ui.Click(score, "btIntegralRecharge");
@@ -76,6 +79,7 @@ namespace demo1.Tests
             Ui.Click(recharge, "btYuE");
             YuE balance = Ui.Get<YuE>(recharge, "yuE1");
             Ui.WaitFor(() => Ui.Get<More_Text_Button>(balance, "more_Text_BtBalance").ButtonGroup?.Count == 3, "the balance packages");
+            Assert.True(Ui.InsideWindow(balance, "btBalanceRecharge"), "the balance page's confirm lies outside the window");
             Ui.Run(() => Ui.Get<More_Text_Button>(balance, "more_Text_BtBalance").UseThisButton = false);
             Ui.Type(balance, "tbMoreBalance", "3a0");
             Assert.Equal("30", Ui.Text(balance, "tbMoreBalance"));

@@ -155,6 +155,14 @@ namespace demo1.Tests
 
         public static string Text(object owner, string control) => Run(() => Get<Control>(owner, control).Text);
 
+        /// <summary>Whether the control lies wholly inside its window's client area, where a user can see and click it.</summary>
+        public static bool InsideWindow(object owner, string control) => Run(() =>
+        {
+            Control shown = Get<Control>(owner, control);
+            Form window = shown.FindForm();
+            return window.ClientRectangle.Contains(window.RectangleToClient(shown.Parent.RectangleToScreen(shown.Bounds)));
+        });
+
         public static void Click(object owner, string button) => Post(() => Get<Button>(owner, button).PerformClick());
 
         /// <summary>Clicks any control, a label or a picture as well as a button.</summary>

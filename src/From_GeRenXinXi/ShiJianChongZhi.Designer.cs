@@ -82,6 +82,8 @@ namespace demo1.From_GeRenXinXi
             // 
             // ShiJianChongZhi
             // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.BackColor = System.Drawing.Color.White;
             this.ClientSize = new System.Drawing.Size(434, 320);
             this.Controls.Add(this.yuE1);

@@ -36,6 +36,8 @@ namespace demo1.From_GeRenXinXi
             // 
             // XiuGaiMiMa
             // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.BackColor = System.Drawing.Color.White;
             this.ClientSize = new System.Drawing.Size(440, 410);
             this.Controls.Add(this.xiuGaiMiMaUserControl1);
