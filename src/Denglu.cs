@@ -143,14 +143,25 @@ namespace demo1
         /// <param name="token">用于刷新的Token</param>
         public void ChangeToken(string token)
         {
-            DataAccess<DataClass<login>> dataAccess = new DataAccess<DataClass<login>>(FunctionAddress.checktokens);
-            DataClass<login> result = dataAccess.DataAccess_Post("token=" + token);
-            if (result.code != "200")
+            // Download threads refresh at the same time; the server renews only the current token,
+            // so they take turns, and one that finds the token already renewed uses the new one.
+            lock (tokenLock)
             {
-                throw new KnownException(result.msg);
+                if (token != UserConfig.Token)
+                {
+                    return;
+                }
+                DataAccess<DataClass<login>> dataAccess = new DataAccess<DataClass<login>>(FunctionAddress.checktokens);
+                DataClass<login> result = dataAccess.DataAccess_Post("token=" + token);
+                if (result.code != "200")
+                {
+                    throw new KnownException(result.msg);
+                }
+                UserConfig.Token = result.data.token;
+                UserConfig.oldToken = result.data.token;
             }
-            UserConfig.Token = result.data.token;
-            UserConfig.oldToken = result.data.token;
         }
+
+        private static readonly object tokenLock = new object();
     }
 }
