@@ -97,7 +97,7 @@ namespace demo1.Tests
             Assert.Equal(Ui.Server.Plan(5, at.Date.AddDays(-1), at).Last().Line(), Lines(main, "listBoxHistory").Last());
 
             Ui.Run(() => Ui.Get<DateTimePicker>(main, "dateTimePicker1").Value = at.Date.AddDays(1));
-            Ui.WaitFor(() => Lines(main, "listBoxHistory").FirstOrDefault() == "服务器数据返回错误！暂无数据", "tomorrow refused");
+            Ui.WaitFor(() => Lines(main, "listBoxHistory").FirstOrDefault() == "服务器数据返回错误！暂无数据" && Rows(main, "listViewHistory").FirstOrDefault() == "暂无数据|1301", "tomorrow refused");
             DateTime tomorrow = at.Date.AddDays(1).AddMinutes(35);
             Ui.Server.TokenLifetime = TimeSpan.FromDays(2);
             Ui.Server.Clock = () => tomorrow;
