@@ -28,7 +28,7 @@ namespace demo1.Tests
         public static void WaitQuiet()
         {
             DateTime end = DateTime.Now.AddSeconds(10);
-            while (DateTime.Now < end && (DateTime.Now - lastBox).TotalMilliseconds < 500 || Run(() => Application.OpenForms.Cast<Form>().Any(f => f.GetType().Name == "MessageBoxForm")) && DateTime.Now < end)
+            while (DateTime.Now < end && ((DateTime.Now - lastBox).TotalMilliseconds < 500 || Run(() => Application.OpenForms.Cast<Form>().Any(f => f.GetType().Name == "MessageBoxForm"))))
             {
                 Thread.Sleep(100);
             }
