@@ -125,7 +125,8 @@ namespace demo1
 
 
 
-            if (json["code"].ToString() == "2003")
+            // The refresh itself is not refreshed again: an expired answer to it fails the refresh.
+            if (json["code"].ToString() == "2003" && function != FunctionAddress.checktokens)
             {
                 //Token过期，自动重新验证(检查是否因网络波动造成判断错误)
                 try
@@ -148,7 +149,7 @@ namespace demo1
                 {
                     //换成旧的Token用于检查Token是否已过期
                     Denglu.denglu.ChangeToken(UserConfig.oldToken);
-                    @out = DataAccess_Post(PostData);
+                    @out = DataAccess_Post(PostDataValue);
                 }
                 else
                 {

@@ -96,7 +96,7 @@ namespace demo1
             try
             {
                 DataAccess<DataClass<login>> dataAccess = new DataAccess<DataClass<login>>(FunctionAddress.login);
-                DataClass<login> result = dataAccess.DataAccess_Post("username=" + tbUserName.Text + "&password=" + tbPassWord.Text);
+                DataClass<login> result = dataAccess.DataAccess_Post("username=" + tbUserName.Text + "&password=" + Uri.EscapeDataString(tbPassWord.Text));
                 if (result.code != "200")
                 {
                     MessageBox.Show(result.msg);
@@ -128,7 +128,7 @@ namespace demo1
             try
             {
                 DataAccess<DataClass<string>> dataAccess = new DataAccess<DataClass<string>>(FunctionAddress.registration);
-                DataClass<string> result = dataAccess.DataAccess_Post("username=" + tbUserName.Text + "&password=" + tbPassWord.Text + "&repassword=" + tbPassWord.Text);
+                DataClass<string> result = dataAccess.DataAccess_Post("username=" + tbUserName.Text + "&password=" + Uri.EscapeDataString(tbPassWord.Text) + "&repassword=" + Uri.EscapeDataString(tbPassWord.Text));
                 MessageBox.Show(result.msg);
             }
             catch (KnownException ex)

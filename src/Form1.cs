@@ -165,7 +165,8 @@ namespace demo1 {
                 MessageBox.Show(ex.Message);
             } catch (Exception) {
                 WhoError[EnumWhoerror.history] = true;
-                timerHomePageErrorRefresh.Start();
+                // A Forms timer ticks only on the thread with the message loop.
+                this.Invoke(new Action(timerHomePageErrorRefresh.Start));
             }
 
 
@@ -266,7 +267,7 @@ namespace demo1 {
                 this.Invoke(aa, new object[] { "服务器链接错误！" });
                 WhoError[EnumWhoerror.mainForm] = true;
 
-                timerHomePageErrorRefresh.Start();
+                this.Invoke(new Action(timerHomePageErrorRefresh.Start));
                 return;
             }
             this.Invoke((Action)(() => {
@@ -280,6 +281,9 @@ namespace demo1 {
         private void MainFromLoad() {
             listBox.Items.Clear();
             lvHistoricalLottery.Items.Clear();
+            // The list no longer shows the draws kept, so the next response is loaded whatever its
+            // count.
+            HistoryData = null;
             listBox.Items.Add("载入中......");
             lbNum1.Text = "-";
             lbNum2.Text = "-";
@@ -712,11 +716,11 @@ namespace demo1 {
             if ( refTime > 0 ) {
                 count++;
             }
-            // A reload starts once the draw time has passed and count has reached refTime. With
-            // refTime 0 the count test is always true, so the reload follows the first tick after
-            // the draw. With refTime 60 it waits 60 ticks, about 60 s at the 1000 ms interval.
-            // Both are cleared so the next draw starts with no delay.
-            if ( fromData.data.date_time < DateTime.Now && count >= refTime ) {
+            // A reload starts once the draw time has passed on the server's clock and count has
+            // reached refTime. With refTime 0 the count test is always true, so the reload follows
+            // the first tick after the draw. With refTime 60 it waits 60 ticks, about 60 s at the
+            // 1000 ms interval. Both are cleared so the next draw starts with no delay.
+            if ( fromData.data.date_time < DateTime.Now.Add(UserConfig.ServerTimeAndLocalTimeDifference) && count >= refTime ) {
                 count = 0;
                 refTime = 0;
                 MainFromRefresh();
@@ -920,6 +924,8 @@ namespace demo1 {
             listViewHistory.Items.AddRange(new ListViewItem[] { li });
         }
         private void RefChartDownloadData() {
+            int city = UserConfig.HistoryChooseCity;
+            DateTime day = today;
             try {
                 // refReshData holds downloads awaiting retry. Each download removes itself on
                 // entry and adds itself back on failure, so repeated failures do not stack up
@@ -928,18 +934,22 @@ namespace demo1 {
                 DataAccess<DataChart> data = new DataAccess<DataChart>(FunctionAddress.chart);
                 DataChart ChartData = data.DataAccess_Post("");
                 Invoke((Action)(() => {
-                    WriteChart(ChartData);
+                    if ( IsCurrent(city, day) )
+                        WriteChart(ChartData);
                 }));
             } catch (KnownException ex) {
                 MessageBox.Show(ex.Message);
             } catch (Exception ex) {
                 this.Invoke((Action)(() => {
-                    WriteChartException(ex.ToString());
+                    if ( IsCurrent(city, day) )
+                        WriteChartException(ex.ToString());
                 }));
                 refReshData += RefChartDownloadData;
             }
         }
         private void RefHistoryPlanDownloadData() {
+            int city = UserConfig.HistoryChooseCity;
+            DateTime day = today;
             try {
                 refReshData -= RefHistoryPlanDownloadData;
                 /*
@@ -949,38 +959,51 @@ namespace demo1 {
                 // The month and day are not zero-padded, so month 3 and day 5 go out as "3-5".
                 // RefHistoricalLotteryDownloadDataMainFrom uses yyyy-MM-dd instead. today follows
                 // dateTimePicker1.
-                DataHistoryPlan historyPlanData = dataAccess.DataAccess_Post("stu=" + UserConfig.HistoryChooseCity + "&date=" + today.Year + "-" + today.Month + "-" + today.Day);
+                DataHistoryPlan historyPlanData = dataAccess.DataAccess_Post("stu=" + city + "&date=" + day.Year + "-" + day.Month + "-" + day.Day);
                 this.Invoke((Action)(() => {
-                    WriteHistoryPlan(historyPlanData);
+                    if ( IsCurrent(city, day) )
+                        WriteHistoryPlan(historyPlanData);
                 }));
             } catch (KnownException ex) {
                 MessageBox.Show(ex.Message);
             } catch (Exception ex) {
                 this.Invoke((Action) (() => {
-                    WriteHistoryPlanException(ex.ToString());
+                    if ( IsCurrent(city, day) )
+                        WriteHistoryPlanException(ex.ToString());
                 }));
                 refReshData += RefHistoryPlanDownloadData;
             }
         }
         private void RefHistoricalLotteryDownloadData() {
+            int city = UserConfig.HistoryChooseCity;
+            DateTime day = today;
             DataHistoricalLottery historyTicketData = null;
             try {
                 refReshData -= RefHistoricalLotteryDownloadData;
-                string str = ( "stu=" + UserConfig.HistoryChooseCity + "&date=" + today.Year + "-" + today.Month + "-" + today.Day );
+                string str = ( "stu=" + city + "&date=" + day.Year + "-" + day.Month + "-" + day.Day );
                 DataAccess<DataHistoricalLottery> da = new DataAccess<DataHistoricalLottery>(FunctionAddress.historyTicket);
                 historyTicketData = da.DataAccess_Post(str);
                 this.Invoke((Action)(() => {
-                    WriteHistoryTicket(historyTicketData);
+                    if ( IsCurrent(city, day) )
+                        WriteHistoryTicket(historyTicketData);
                 }));
             } catch (KnownException ex) {
                 MessageBox.Show(ex.Message);
             } catch (Exception ex) {
                 this.Invoke((Action)(() => {
-                    WriteHistoryTicketException(ex.ToString());
+                    if ( IsCurrent(city, day) )
+                        WriteHistoryTicketException(ex.ToString());
                 }));
                 refReshData += RefHistoricalLotteryDownloadData;
 
             }
+        }
+        /// <summary>
+        /// Whether a reply for this city and date is still the one chosen. A reply to an earlier
+        /// choice that lands late is dropped, so it cannot replace what the newer load writes.
+        /// </summary>
+        private bool IsCurrent( int city, DateTime day ) {
+            return city == UserConfig.HistoryChooseCity && day == today;
         }
         /*主线程特有的写入函数 延时线程用invoke委托写入主线程*/
         private void WriteChart( DataChart str ) {
@@ -1064,7 +1087,7 @@ namespace demo1 {
             chart2.Name = "newChart2";
             var series2 = chart2.Series.Add("Series1");
             chart2.ChartAreas.Add("Vote"); //新建图表的名称
-            chart2.Titles.Add("历史计划成功率走势图 %"); //新建图表标题名字
+            chart2.Titles.Add("历史计划最大连挂走势图"); //新建图表标题名字
             chart2.Location = new Point(0, 0); //控件在窗体的位置，相对于左上角——从左向右为X轴，从上到下为Y轴
             chart2.Size = new Size(2000, 220); //控件的大小，相当于控制图表的拉伸
             panel2.Controls.Add(chart2); //要显示必须要写这条语句，相当于WinForm的容器控件，显示在窗体上
@@ -1294,7 +1317,10 @@ namespace demo1 {
         }
 
         private void lbRefresh_Click( object sender, EventArgs e ) {
-            refReshData?.Invoke();
+            // The queued loaders run on a thread of their own, as in LoadData, so the window is
+            // not held up while they wait for the server.
+            RefReshData queued = refReshData;
+            new Thread(() => queued?.Invoke()).Start();
         }
 
         private void pictureBox2_Click( object sender, EventArgs e ) {

@@ -50,7 +50,7 @@ namespace demo1
                 {
                     if (listCoupLingData.Count == 0)
                     {
-                        return "开始日期{0}之后，无{1}连挂数据";
+                        return string.Format("开始日期{0}之后，无{1}连挂数据", simdata.Date.ToString("yyyy-MM-dd"), simdata.TouZhuQianTiLianGua);
                     }
                     // Runs only once, to start the walk at the oldest entry. The list was reversed
                     // above, so index 0 is the earliest date.
@@ -61,19 +61,19 @@ namespace demo1
                     }
                     if (lianGuaDay >= liangGuaCount)
                     {
-                        // The offset grows by the step count each pass, so the days visited are
-                        // cumulative. Starting from D, the passes give D, D+1, D+3, D+6 and so on.
-                        now = now.AddDays(liangGuaCount);
+                        // Each pass after the first moves one day on, so starting from D the
+                        // passes give D, D+1, D+2 and so on.
+                        now = now.AddDays(liangGuaCount > 0 ? 1 : 0);
 
                         //查找当天连挂数据
                         if (liangGuaCount == 0)
                         {
-                            // Skips entries dated before the current day so the outer walk does
-                            // not revisit them. Only the first step of each run does this.
+                            // Skips entries dated inside the walk that starts here, so the outer
+                            // walk does not revisit them. Only the first step of each run does this.
                             int temp = 0;
                             for (int i = index; i < listCoupLingData.Count(); i++)
                             {
-                                if (listCoupLingData[i].plandate < now)
+                                if (listCoupLingData[i].plandate <= now.AddDays(lianGuaDay))
                                 {
                                     temp++;
                                 }
@@ -93,6 +93,8 @@ namespace demo1
                         liangGuaCount = 0;
                         now = listCoupLingData[index].plandate;
                         index++;
+                        // The next pass starts the walk on this day, as for the first run.
+                        continue;
                     }
 
                 }
@@ -102,6 +104,11 @@ namespace demo1
                     // date.
                     now = simdata.Date.AddDays(index);
                     index++;
+                }
+                // Days after today have no plan yet, so the walk stops there.
+                if (now > DateTime.Now)
+                {
+                    break;
                 }
 
                 //获取当天的计划数据
@@ -129,9 +136,8 @@ namespace demo1
             // A miss is counted as any bet that did not win. A line that wins two codes adds 2 to
             // zhongCount, which can push the miss count below the number of losing bets.
             diuCount = touZhucount - zhongCount;
-            // With zero bets this divides 0.0 by 0.0 and gives NaN, and the report shows it as the
-            // hit rate.
-            double zhongPercent = ((double)zhongCount / (double)touZhucount);
+            // With zero bets the hit rate is shown as 0.
+            double zhongPercent = touZhucount == 0 ? 0 : ((double)zhongCount / (double)touZhucount);
             result += "总共投注" + (zhongCount + diuCount) + "期，中" + zhongCount + "期，挂" + diuCount + "期，中率为" + Math.Round(zhongPercent, 4) * 100 + "%。\r\n";
             double moenyDiff = simdata.Money - startMoney;
             result += "总盈利：" + (moenyDiff > 0 ? ("+" + moenyDiff) : moenyDiff.ToString()) + "\r\n" + "总金额：" + simdata.Money;
@@ -150,10 +156,11 @@ namespace demo1
             MatchCollection matchs;
             List<string> datas = new List<string>();
             // Group 1 is the start phase, group 2 the end phase, group 3 the two-digit number or
-            // "--", and group 4 the outcome. Phase numbers are exactly 3 or 6 digits.
+            // "--", group 4 the outcome and group 5 its count of codes. Phase numbers are exactly
+            // 3 or 6 digits.
             matchs = Regex.Matches(
                 access.DataAccess_Post("stu=" + city + "&date=" + day.Year + "-" + day.Month + "-" + day.Day)
-                    .data.plan, @"(\d{3}|\d{6})-(\d{3}|\d{6})期\ 历史王五星独胆\((\d{2}|--)\)\ (?:\d{3}|\d{6})期 (?:\d{5})?(中|挂|没有计划)");
+                    .data.plan, @"(\d{3}|\d{6})-(\d{3}|\d{6})期\ 历史王五星独胆\((\d{2}|--)\)\ (?:\d{3}|\d{6})期 (?:\d{5})?(中|挂|没有计划)(\d?)");
             foreach (var item in matchs)
             {
                 datas.Add(item.ToString());
@@ -186,7 +193,7 @@ namespace demo1
                 // Pages are assumed newest first. A page whose last entry is still after the start
                 // date is kept whole, and the first page that reaches past the start date is
                 // filtered and ends paging.
-                if (datas.Last().plandate > simData.Date)
+                if (datas.Length > 0 && datas.Last().plandate > simData.Date)
                 {
                     listCoupLingData.AddRange(datas);
                 }
@@ -383,6 +390,11 @@ namespace demo1
                 {
                     foreach (var item in buyLogs)
                     {
+                        // The plan ends at its hit, so no phase after it is bought.
+                        if (int.Parse(item) > int.Parse(lineData.LogPhase))
+                        {
+                            break;
+                        }
                         int mult = GetMoney();
 
                         templogs.Add(new LineLog(LogType.Buy, lineData.Date, item, lineData.BuyNumber, 0, -mult));
@@ -409,9 +421,6 @@ namespace demo1
                 int count = 0;
                 foreach (var item in templogs)
                 {
-                    // The moenyAll total is updated before any trimming, so trimmed entries are
-                    // still counted in it.
-                    moenyAll += item.Money;
                     if (item.LogType == LogType.Buy)
                     {
                         count++;
@@ -422,20 +431,25 @@ namespace demo1
                 //超过最大投注数
                 if (MaxBuyCount < buyCount)
                 {
-                    // Removes entries from the tail so the bet count returns to MaxBuyCount. If
-                    // the cut point lands on a prize entry, that prize is kept.
-                    int index = buyCount - MaxBuyCount;
-                    if (templogs[index].LogType == LogType.Winning)
+                    // Removes the excess bets from the tail so the bet count returns to
+                    // MaxBuyCount. A prize, always last, goes with the bet it paid.
+                    int index = templogs.Count - (buyCount - MaxBuyCount);
+                    if (templogs[templogs.Count - 1].LogType == LogType.Winning)
                     {
-                        index++;
+                        index--;
                     }
                     for (int i = templogs.Count - 1; i >= index; i--)
                     {
+                        if (templogs[i].LogType == LogType.Buy)
+                        {
+                            buyCount--;
+                        }
                         templogs.RemoveAt(i);
-                        buyCount--;
                     }
                 }
 
+                // Only the entries kept count in the total.
+                moenyAll += templogs.Sum(item => item.Money);
                 logs.AddRange(templogs);
 
 

@@ -51,8 +51,9 @@ namespace demo1
                 int liangGuaCount = 0;
                 int lianGuaDay = simdata.LianGuaDay;
                 // True on the first day of each miss run. That day's lines are used only to find
-                // where the required miss streak completes, and bets begin after it.
-                bool isFirstDay = true;
+                // where the required miss streak completes, and bets begin after it. Without a
+                // table there are no miss runs.
+                bool isFirstDay = havePlanData;
                 do
                 {
                     List<string> line;
@@ -64,7 +65,7 @@ namespace demo1
                         //查找当天连挂数据
                         if (listCoupLingData.Count == 0)
                         {
-                            return;
+                            break;
                         }
                         if (now == DateTime.Parse("1950-1-1"))
                         {
@@ -73,7 +74,8 @@ namespace demo1
                         }
                         if (lianGuaDay >= liangGuaCount)
                         {
-                            now = now.AddDays(liangGuaCount);
+                            // Each pass after the first moves one day on: D, D+1, D+2 and so on.
+                            now = now.AddDays(liangGuaCount > 0 ? 1 : 0);
 
                             if (liangGuaCount == 0)
                             {
@@ -98,6 +100,8 @@ namespace demo1
                             isFirstDay = true;
                             now = listCoupLingData[index].plandate;
                             index++;
+                            // The next pass starts the walk on this day, as for the first run.
+                            continue;
                         }
 
                     }
@@ -105,11 +109,12 @@ namespace demo1
                     {
                         now = simdata.Date.AddDays(index);
                         index++;
-                        // Without a table, the walk stops at today's date.
-                        if (now > DateTime.Now)
-                        {
-                            break;
-                        }
+                    }
+                    // Days after today have no plan yet, so the walk stops at today's date, with a
+                    // table or without.
+                    if (now > DateTime.Now)
+                    {
+                        break;
                     }
                     // Days before the start date are never bet. They only clear the first-day
                     // flag. The table is fetched from LianGuaDay days before the start date so
@@ -324,7 +329,7 @@ namespace demo1
                 MaxCouplingData[] datas = max.data;
                 // Keeps runs from LianGuaDay days before the start date, so a streak that began
                 // earlier can still reach into the simulated range.
-                if (datas.Last().plandate > simData.Date.AddDays(-simData.LianGuaDay))
+                if (datas.Length > 0 && datas.Last().plandate > simData.Date.AddDays(-simData.LianGuaDay))
                 {
                     listCoupLingData.AddRange(datas);
                 }
@@ -466,6 +471,11 @@ namespace demo1
             {
                 foreach (var item in buyLogs)
                 {
+                    // The plan ends at its hit, so no phase after it is bought.
+                    if (int.Parse(item) > int.Parse(lineData.LogPhase))
+                    {
+                        break;
+                    }
                     int mult = GetMoney();
 
                     templogs.Add(new LineLog(LogType.Buy, lineData.Date, item, lineData.BuyNumber, 0, -mult));
@@ -489,7 +499,6 @@ namespace demo1
             int count = 0;
             foreach (var item in templogs)
             {
-                moenyAll += item.Money;
                 if (item.LogType == LogType.Buy)
                 {
                     count++;
@@ -500,6 +509,8 @@ namespace demo1
 
             //删除超出投注资金的记录
             DeleteBuyCountMoreThanMaxBuyCount(templogs);
+            // Only the entries kept count in the total.
+            moenyAll += templogs.Sum(item => item.Money);
 
             Logs.AddRange(templogs);
 
@@ -522,22 +533,22 @@ namespace demo1
                 {
                     // Overshoot of 1: drop the last bet, taking its prize with it if it won. When
                     // the list is bet, bet, prize, the prize and the bet before it are removed,
-                    // which leaves the first bet only.
+                    // which leaves the first bet only. The line may hold two bets or three.
                     case 1:
                         if (result.Count == 4)
                         {
                             //投注（挂）->投注（中）
                             result.RemoveRange(2, 2);
                         }
-                        else if (result[2].LogType != LogType.Winning)
+                        else if (result[result.Count - 1].LogType != LogType.Winning)
                         {
                             //投注（挂）
-                            result.RemoveAt(2);
+                            result.RemoveAt(result.Count - 1);
                         }
                         else
                         {
                             //投注（中）
-                            result.RemoveRange(1, 2);
+                            result.RemoveRange(result.Count - 2, 2);
                         }
                         buyCount--;
                         break;

@@ -76,8 +76,9 @@ namespace demo1
 
         /// <summary>
         /// Every call starts three new threads and keeps none of the earlier ones. Each result is
-        /// written when its own request finishes, in no fixed order. The threads read the city and
-        /// date when they run, not when they are started.
+        /// written when its own request finishes, in no fixed order, unless the city or date was
+        /// changed meanwhile. The threads read the city and date when they run, not when they are
+        /// started.
         /// </summary>
         public void LoadData()
         {
@@ -135,6 +136,8 @@ namespace demo1
         /// </summary>
         private void RefChartDownloadData()
         {
+            int city = UserConfig.HistoryChooseCity;
+            DateTime day = today;
             try
             {
                 // Each loader takes itself off the retry list before requesting. It adds itself
@@ -145,7 +148,8 @@ namespace demo1
                 //线程间操作无效: 从不是创建控件的线程访问它
                 this.Invoke(new Action(() =>
                 {
-                    WriteChart(ChartData);
+                    if (IsCurrent(city, day))
+                        WriteChart(ChartData);
                 }));
             }
             catch (KnownException ex)
@@ -157,7 +161,8 @@ namespace demo1
                 //线程间操作无效: 从不是创建控件的线程访问它
                 this.Invoke(new Action(() =>
                 {
-                    WriteChartException(ex.ToString());
+                    if (IsCurrent(city, day))
+                        WriteChartException(ex.ToString());
                 }));
                 refReshData += RefChartDownloadData;
             }
@@ -167,16 +172,19 @@ namespace demo1
         /// </summary>
         private void RefHistoryPlanDownloadData()
         {
+            int city = UserConfig.HistoryChooseCity;
+            DateTime day = today;
             try
             {
                 refReshData -= RefHistoryPlanDownloadData;
                 DataAccess<DataHistoryPlan> refHistoryPlanData = new DataAccess<DataHistoryPlan>(FunctionAddress.historyPlan);
                 // Month and day are not zero-padded, so the fifth of March is sent with "-3-5".
-                DataHistoryPlan historyPlanData = refHistoryPlanData.DataAccess_Post("stu=" + UserConfig.HistoryChooseCity + "&date=" + today.Year + '-' + today.Month + '-' + today.Day);
+                DataHistoryPlan historyPlanData = refHistoryPlanData.DataAccess_Post("stu=" + city + "&date=" + day.Year + '-' + day.Month + '-' + day.Day);
                 //线程间操作无效: 从不是创建控件的线程访问它
                 this.Invoke(new Action(() =>
                 {
-                    WriteHistoryPlan(historyPlanData);
+                    if (IsCurrent(city, day))
+                        WriteHistoryPlan(historyPlanData);
                 }));
             }
             catch (KnownException ex)
@@ -188,7 +196,8 @@ namespace demo1
                 //线程间操作无效: 从不是创建控件的线程访问它
                 this.Invoke(new Action(() =>
                 {
-                    WriteHistoryPlanException(ex.ToString());
+                    if (IsCurrent(city, day))
+                        WriteHistoryPlanException(ex.ToString());
                 }));
                 refReshData += RefHistoryPlanDownloadData;
             }
@@ -199,18 +208,21 @@ namespace demo1
         /// </summary>
         private void RefHistoricalLotteryDownloadData()
         {
+            int city = UserConfig.HistoryChooseCity;
+            DateTime day = today;
             DataHistoricalLottery historyTicketData = null;
             try
             {
 
                 refReshData -= RefHistoricalLotteryDownloadData;
-                string param = "stu=" + UserConfig.HistoryChooseCity + "&date=" + today.Year + '-' + today.Month + '-' + today.Day;
+                string param = "stu=" + city + "&date=" + day.Year + '-' + day.Month + '-' + day.Day;
                 DataAccess<DataHistoricalLottery> refHistoryTicketData = new DataAccess<DataHistoricalLottery>(FunctionAddress.historyTicket);
                 historyTicketData = refHistoryTicketData.DataAccess_Post(param);
                 //线程间操作无效: 从不是创建控件的线程访问它
                 this.Invoke(new Action(() =>
                 {
-                    WriteHistoryTicket(historyTicketData);
+                    if (IsCurrent(city, day))
+                        WriteHistoryTicket(historyTicketData);
                 }));
             }
             catch (KnownException ex)
@@ -222,11 +234,21 @@ namespace demo1
                 //线程间操作无效: 从不是创建控件的线程访问它
                 this.Invoke(new Action(() =>
                 {
-                    WriteHistoryTicketException(ex.ToString());
+                    if (IsCurrent(city, day))
+                        WriteHistoryTicketException(ex.ToString());
                 }));
                 refReshData += RefHistoricalLotteryDownloadData;
             }
-        } 
+        }
+
+        /// <summary>
+        /// Whether a reply for this city and date is still the one chosen. A reply to an earlier
+        /// choice that lands late is dropped, so it cannot replace what the newer load writes.
+        /// </summary>
+        private bool IsCurrent(int city, DateTime day)
+        {
+            return city == UserConfig.HistoryChooseCity && day == today;
+        }
         #endregion
         #region 数据输出处理
         /// <summary>
@@ -311,7 +333,7 @@ namespace demo1
             chart2.Name = "newChart2";
             Series series2 = chart2.Series.Add("Series1");
             ChartArea chartArea2 = chart2.ChartAreas.Add("Vote");
-            chart2.Titles.Add("历史计划成功率走势图 %");
+            chart2.Titles.Add("历史计划最大连挂走势图");
             chart2.Location = new Point(0, 0);
             chart2.Size = new Size(2000, 220);
             panel2.Controls.Add(chart2);
@@ -605,9 +627,10 @@ namespace demo1
 
         private void lbRefresh_Click(object sender, EventArgs e)
         {
-            // Runs every queued loader on the UI thread, one after another, not on new threads.
-            // The Invoke calls inside them then run inline.
-            refReshData?.Invoke();
+            // Runs the queued loaders one after another on a thread of their own, as LoadData
+            // does, so the window is not held up while they wait for the server.
+            RefReshData queued = refReshData;
+            new Thread(() => queued?.Invoke()).Start();
         }
 
         private void hScrollBar1_Scroll(object sender, ScrollEventArgs e)

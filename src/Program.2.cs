@@ -163,10 +163,10 @@ namespace demo1
         {
             // Runs on a background thread so the UI stays responsive; every Location change goes
             // through from.Invoke because controls may only be touched on their owning thread.
+            // Moves of the same label take turns, so each one reaches its target.
             Thread thread = new Thread(new ThreadStart(() =>
             {
-                Form f = new Form();
-                System.Threading.Monitor.Enter(f);
+                System.Threading.Monitor.Enter(lbCheckCity);
                 try
                 {
                     // Step size in pixels. Each step shrinks the gap by 2 and the loop stops once
@@ -204,7 +204,7 @@ namespace demo1
                 }
                 finally
                 {
-                    Monitor.Exit(f);
+                    Monitor.Exit(lbCheckCity);
                 }
             }));
             thread.Start();
@@ -847,7 +847,7 @@ namespace demo1
                 double? version_ = version.data?.ver;
                 // Versions are compared as numbers, not strings. A server ver of 1.1 is newer than
                 // 1.07, and a missing data or ver value counts as no update.
-                double nowVersion = double.Parse(demo1.UserConfig.Version);
+                double nowVersion = double.Parse(demo1.UserConfig.Version, System.Globalization.CultureInfo.InvariantCulture);
                 if (version_ == null || version_ <= nowVersion)//当前版本
                 {
                     url = null;

@@ -105,9 +105,9 @@ namespace demo1
             {
                 var cc = strs[i];
 
-                // On a backslash the next character is skipped without checking it is 'u', and up
-                // to four characters after it are read as hex.
-                if (cc.Equals((char)0x005c))
+                // A backslash followed by 'u' starts an escape: up to four characters after the
+                // 'u' are read as hex. Any other backslash is kept as it is.
+                if (cc.Equals((char)0x005c) && i + 1 < strs.Length && strs[i + 1] == 'u')
                 {
                     i++;
                     i++;
@@ -191,8 +191,16 @@ namespace demo1
         /// <returns></returns>
         public static string Get(string URL, string type)
         {
-            WebRequest request = WebRequest.Create(URL);
-            request.Headers = header;
+            HttpWebRequest request = (HttpWebRequest)WebRequest.Create(URL);
+            // Headers that the request sets itself (Host, User-Agent, Accept, Content-Type) go
+            // through its properties; the host is the URL's own.
+            foreach (string key in header.AllKeys.Where(key => !WebHeaderCollection.IsRestricted(key)))
+            {
+                request.Headers[key] = header[key];
+            }
+            request.UserAgent = header[HttpRequestHeader.UserAgent];
+            request.Accept = header[HttpRequestHeader.Accept];
+            request.AutomaticDecompression = DecompressionMethods.GZip | DecompressionMethods.Deflate;
             // Begin/End called back to back blocks the calling thread just like a synchronous
             // GetResponse.
             using (StreamReader sr = new StreamReader(request.EndGetResponse(request.BeginGetResponse(null, null)).GetResponseStream(), Encoding.GetEncoding(type)))
@@ -224,6 +232,7 @@ namespace demo1
             request.Headers[HttpRequestHeader.AcceptLanguage] = "zh-cn,zh;q=0.8,en-us;q=0.5,en;q=0.3";
             request.Headers[HttpRequestHeader.AcceptEncoding] = "gzip, deflate";
             request.Headers[HttpRequestHeader.CacheControl] = "no-cache";
+            request.AutomaticDecompression = DecompressionMethods.GZip | DecompressionMethods.Deflate;
             request.Method = "post";
             request.Accept = "text/html, application/xhtml+xml, */*";
             request.ContentType = "application/x-www-form-urlencoded";
@@ -231,9 +240,12 @@ namespace demo1
             {
                 request.Headers[HttpRequestHeader.Cookie] = CookieStr;
             }
-            // The whole body is written before the response is requested; a request sent with a
-            // cookie is sent with the header already set.
-            request.EndGetRequestStream(request.BeginGetRequestStream(null, null)).Write(Postdata, 0, Postdata.Length);
+            // The whole body is written and its stream closed before the response is requested; a
+            // request sent with a cookie is sent with the header already set.
+            using (Stream requestStream = request.EndGetRequestStream(request.BeginGetRequestStream(null, null)))
+            {
+                requestStream.Write(Postdata, 0, Postdata.Length);
+            }
 
             var response = (HttpWebResponse)request.EndGetResponse(request.BeginGetResponse(null, null));
 
@@ -261,18 +273,23 @@ namespace demo1
         {
             string cookiestr = "";
             // Several cookies in one header are comma-separated. For "a=1; path=/, b=2; path=/",
-            // only the name=value part before the first ';' of each is kept, giving "a=1; b=2".
+            // only the name=value part before the first ';' of each is kept, giving "a=1; b=2". A
+            // piece without '=' is the rest of an Expires date that held a comma, and is skipped.
             string[] items = CookieStr.Split(',');
             if (items.Length > 0)
             {
                 foreach (string theitem in items)
                 {
                     string[] nves = theitem.Split(';');
+                    if (!nves[0].Contains("="))
+                    {
+                        continue;
+                    }
                     cookiestr += nves[0].Trim();
                     cookiestr += "; ";
                 }
-                // Removes the trailing "; ". Split always returns at least one item, so the string
-                // is never empty here.
+                // Removes the trailing "; ". A Set-Cookie header starts with its name=value, so the
+                // string is never empty here.
                 cookiestr = cookiestr.Substring(0, cookiestr.Length - 2);
             }
             return cookiestr;

@@ -34,7 +34,9 @@ namespace demo1.Tests
             Ui.Type(change, "wtbRepeatNewPassword", "secret3");
             Ui.Click(change, "button1");
             Ui.WaitMessage("密码与确认密码不一致");
-            Ui.Type(change, "wtbRepeatNewPassword", "secret2");
+            // A password with the characters that join a form's fields is kept as typed.
+            Ui.Type(change, "wtbNewPassword", "se&c+2=%");
+            Ui.Type(change, "wtbRepeatNewPassword", "se&c+2=%");
             Ui.Click(change, "button1");
             Ui.WaitMessage("修改密码成功");
             Ui.WaitFor(() => !main.Visible && Ui.Open<Denglu>() != null && Ui.Open<XiuGaiMiMa>() == null, "the login form back");
@@ -44,7 +46,7 @@ namespace demo1.Tests
             Ui.Type(login, "tbPassWord", "secret1");
             Ui.Click(login, "btLogin");
             Ui.WaitMessage("用户名或密码错误");
-            Ui.Type(login, "tbPassWord", "secret2");
+            Ui.Type(login, "tbPassWord", "se&c+2=%");
             Ui.Click(login, "btLogin");
             Ui.WaitFor(() => Application.OpenForms.OfType<Form1>().Any(f => f != main && f.Visible), "the main window with the new password");
         }
@@ -92,6 +94,46 @@ namespace demo1.Tests
             Ui.Run(() => recharge.Close());
             Ui.WaitFor(() => Ui.Open<ShiJianChongZhi>() == null, "the recharge window closed");
             Assert.Equal("已到期！", Ui.Text(main, "lbRemainingTime"));
+        }
+
+        [Fact]
+        public void RechargePagesWithoutPackagesStillTakeTypedDaysAndAskTheCostOnce()
+        {
+            Form1 main = Login(Ui.NewUserName());
+            int previews = 0;
+            Ui.Server.Intercept = (path, body) =>
+            {
+                if (path == "selectScoreEx" || path == "selectAccountEx") return new { msg = "套餐数据缺失" };
+                if (path == "scoreExplain" || path == "amountExplain")
+                {
+                    System.Threading.Interlocked.Increment(ref previews);
+                    return new { msg = "说明缺失" };
+                }
+                return null;
+            };
+            Ui.Click(main, "button1");
+            ShiJianChongZhi recharge = Ui.WaitOpen<ShiJianChongZhi>();
+            Ui.Click(recharge, "btJiFen");
+            Ui.WaitMessage("服务器链接失败");
+            JiFen score = Ui.Get<JiFen>(recharge, "jiFen1");
+            Ui.Run(() => Ui.Get<More_Text_Button>(score, "more_Text_BtIntegral").UseThisButton = false);
+            Ui.Type(score, "tbMoreIntegral", "5");
+            Ui.WaitFor(() => previews >= 1, "the cost asked");
+            Ui.Click(score, "btIntegralRecharge");
+            Ui.WaitMessage("确认充值5天");
+            Ui.WaitMessage("暂不出售会员时间");
+
+            Ui.Click(recharge, "btYuE");
+            Ui.WaitMessage("服务器链接失败");
+            YuE balance = Ui.Get<YuE>(recharge, "yuE1");
+            Ui.Run(() => Ui.Get<More_Text_Button>(balance, "more_Text_BtBalance").UseThisButton = false);
+            Ui.Type(balance, "tbMoreBalance", "7");
+            Ui.WaitFor(() => previews >= 2, "the cost asked");
+            Ui.Click(balance, "btBalanceRecharge");
+            Ui.WaitMessage("确认充值7天");
+            Ui.WaitMessage("暂不出售会员时间");
+            // Each typed value asked the cost once, however the answer failed.
+            Assert.Equal(2, previews);
         }
 
         [Fact]

@@ -199,6 +199,7 @@ namespace demo1.Tests
             Ui.Server.TokenLifetime = TimeSpan.FromHours(2);
             Ui.Server.Clock = () => DateTime.Now;
             Ui.Server.Version = "1.07";
+            Ui.Server.Intercept = null;
             UserConfig.EvenHanging = 2;
             UserConfig.QQUseNun = false;
             UserConfig.QQUsePictre = false;

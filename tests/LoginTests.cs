@@ -1,5 +1,7 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
+using demo1.From_GeRenXinXi;
 using System.Windows.Forms;
 using Xunit;
 
@@ -76,6 +78,24 @@ namespace demo1.Tests
             Ui.WaitFor(() => UserConfig.Token != token, "a renewed token");
             Ui.WaitFor(() => Ui.Get<ListBox>(main, "listBox").Items.Cast<string>().Any(l => l.Contains("历史王五星独胆")), "the plan after renewal");
             Assert.DoesNotContain(Ui.Messages, m => m.Contains("Token"));
+
+            // A request refused as logged in elsewhere, while the token still renews, is sent again once, as it was asked.
+            var bodies = new List<string>();
+            Ui.Server.Intercept = (path, body) =>
+            {
+                if (path != "homepage") return null;
+                lock (bodies) bodies.Add(body);
+                return bodies.Count == 1 ? new { code = "2005", msg = "账号在其他地方登录" } : null;
+            };
+            Ui.ClickControl(main, "btMainForm");
+            Ui.WaitFor(() => bodies.Count == 2, "the request sent again");
+            Assert.Equal(new[] { "soft_id", "stu", "token", "username" }, bodies[1].Split('&').Select(f => f.Split('=')[0]).OrderBy(k => k));
+
+            // A renewal that the server answers as expired fails, and says so.
+            Ui.Server.Intercept = (path, body) => path == "getUserSign" || path == "checktokens" ? new { code = "2003", msg = "Token过期" } : null;
+            Ui.Click(main, "btSign");
+            QianDao sign = Ui.WaitOpen<QianDao>();
+            Ui.WaitFor(() => Ui.Text(sign, "lbMonth") == "Token刷新错误！", "the failed renewal told");
         }
 
         [Fact]

@@ -59,6 +59,39 @@ namespace demo1.Tests
             string tianJing = Ui.Server.Plan(2, at.Date, at).First().Line();
             Ui.WaitFor(() => Lines(main, "listBox").FirstOrDefault() == tianJing, "the other city's plan");
             Assert.Equal(2, UserConfig.ChooseCity);
+            // The other city has as many draws so far; its own are shown.
+            Ui.WaitFor(() => Rows(main, "lvHistoricalLottery").FirstOrDefault() == "   第 072 期|" + string.Concat(PlanServer.Draw(2, at.Date, 72).Select(c => "  " + c)), "the other city's draws");
+
+            // The next reload waits for the next draw on the server's clock, whichever way the local clock is off.
+            DateTime behind = DateTime.Now.AddMinutes(-30);
+            Ui.Server.Clock = () => behind;
+            Ui.Click(main, "btChongQing");
+            Ui.WaitFor(() => Ui.Text(main, "label4") == $"第{PlanServer.DrawnPhases(behind.Date, behind):000}期，距离下次开奖还有：", "the issue at the server's time");
+            int homepages = 0;
+            Ui.Server.Intercept = (path, body) =>
+            {
+                if (path == "homepage") Interlocked.Increment(ref homepages);
+                return null;
+            };
+            Thread.Sleep(3000);
+            Assert.Equal(0, homepages);
+        }
+
+        [Fact]
+        public void MainPanelAndItsDrawsAreLoadedAgainAfterAFailure()
+        {
+            DateTime at = FixClock();
+            int failures = 0;
+            Ui.Server.Intercept = (path, body) => path == "homepage" && Interlocked.Increment(ref failures) == 1 ? new { msg = "数据缺失" } : null;
+            Form1 main = Login(Ui.NewUserName(), at.AddDays(30));
+            string firstLine = Ui.Server.Plan(1, at.Date, at).First().Line();
+            Ui.WaitFor(() => Lines(main, "listBox").FirstOrDefault() == firstLine, "the plan loaded again", 40);
+
+            failures = 0;
+            Ui.Server.Intercept = (path, body) => path == "historyticket" && Interlocked.Increment(ref failures) == 1 ? new { msg = "数据缺失" } : null;
+            Ui.Click(main, "btTianJing");
+            string draw = "   第 072 期|" + string.Concat(PlanServer.Draw(2, at.Date, 72).Select(c => "  " + c));
+            Ui.WaitFor(() => Rows(main, "lvHistoricalLottery").FirstOrDefault() == draw, "the draws loaded again", 40);
         }
 
         [Fact]
@@ -103,6 +136,48 @@ namespace demo1.Tests
             Ui.Server.Clock = () => tomorrow;
             Ui.ClickControl(main, "lbRefresh");
             Ui.WaitFor(() => Lines(main, "listBoxHistory").FirstOrDefault()?.StartsWith("001-003期") == true && Rows(main, "listViewHistory").Count == 3, "tomorrow's plan after the refresh");
+        }
+
+        [Fact]
+        public void HistoryWindowKeepsTheLastChoiceAndRefreshesWithoutHoldingTheWindow()
+        {
+            DateTime at = FixClock();
+            Form1 main = Login(Ui.NewUserName(), at.AddDays(30));
+            Ui.Click(main, "btHistoricalRecord");
+            LiShiJiLu history = Ui.WaitOpen<LiShiJiLu>();
+            Ui.WaitFor(() => Lines(history, "listBox").Count > 1 && Rows(history, "lvHistoricalLottery").Count > 1, "the history window loaded");
+
+            // The replies for 云南 come after those for 天津, chosen next.
+            Ui.Server.Intercept = (path, body) =>
+            {
+                if (PlanServer.ParseForm(body).TryGetValue("stu", out string stu) && stu == "3") Thread.Sleep(3000);
+                return null;
+            };
+            Ui.Click(history, "btYunNan");
+            Ui.Click(history, "btTianJing");
+            string tianJing = Ui.Server.Plan(2, at.Date, at).First().Line();
+            string draw = "   第 072 期|" + string.Concat(PlanServer.Draw(2, at.Date, 72).Select(c => "  " + c));
+            Ui.WaitFor(() => Lines(history, "listBox").FirstOrDefault() == tianJing && Rows(history, "lvHistoricalLottery").FirstOrDefault() == draw && Ui.Text(history, "lbNoWin").StartsWith("天津"), "天津's history");
+            Thread.Sleep(4000);
+            Assert.Equal(tianJing, Lines(history, "listBox").First());
+            Assert.Equal(draw, Rows(history, "lvHistoricalLottery").First());
+            Assert.StartsWith("天津", Ui.Text(history, "lbNoWin"));
+
+            // 刷新 runs a failed load again while the window goes on answering.
+            Ui.Server.Intercept = (path, body) => path == "historyplan" ? new { msg = "数据缺失" } : null;
+            Ui.Click(history, "btChongQing");
+            Ui.WaitFor(() => Ui.Get<Label>(history, "lbRefresh").Visible && Lines(history, "listBox").FirstOrDefault() == "服务器数据错误！", "the failed plan");
+            Ui.Server.Intercept = (path, body) =>
+            {
+                if (path == "historyplan") Thread.Sleep(3000);
+                return null;
+            };
+            Ui.ClickControl(history, "lbRefresh");
+            var held = System.Diagnostics.Stopwatch.StartNew();
+            Ui.Run(() => 0);
+            Assert.True(held.ElapsedMilliseconds < 2000, "刷新 held the window for " + held.ElapsedMilliseconds + " ms");
+            string chongQing = Ui.Server.Plan(1, at.Date, at).First().Line();
+            Ui.WaitFor(() => Lines(history, "listBox").FirstOrDefault() == chongQing, "the plan after 刷新");
         }
 
         [Fact]

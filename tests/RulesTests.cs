@@ -1,6 +1,12 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
+using System.IO.Compression;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
+using System.Threading.Tasks;
 using Xunit;
 
 namespace demo1.Tests
@@ -17,6 +23,44 @@ namespace demo1.Tests
             Assert.Equal("5分钟7秒", Tools.RemainingTimeShow(now.AddMinutes(5).AddSeconds(7), now));
             Assert.Equal("已到期！", Tools.RemainingTimeShow(now, now));
             Assert.Equal("已到期！", Tools.RemainingTimeShow(now.AddDays(-1), now));
+        }
+
+        [Fact]
+        public void BrowserRequestsReadCompressedAnswersAndEscapesKeepOtherBackslashes()
+        {
+            Assert.Equal("中文\\n\\\"", WebViews.NormalU2C("\\u4e2d\\u6587\\n\\\""));
+
+            var free = new TcpListener(IPAddress.Loopback, 0);
+            free.Start();
+            string url = "http://127.0.0.1:" + ((IPEndPoint)free.LocalEndpoint).Port + "/";
+            free.Stop();
+            var listener = new HttpListener();
+            listener.Prefixes.Add(url);
+            listener.Start();
+            // Answers each request with its method and body, gzip-compressed as the requests allow.
+            Task server = Task.Run(() =>
+            {
+                for (int i = 0; i < 2; i++)
+                {
+                    HttpListenerContext context = listener.GetContext();
+                    byte[] text = Encoding.UTF8.GetBytes(context.Request.HttpMethod + " " + new StreamReader(context.Request.InputStream).ReadToEnd() + " 中文");
+                    context.Response.AddHeader("Content-Encoding", "gzip");
+                    using (var zip = new GZipStream(context.Response.OutputStream, CompressionMode.Compress))
+                    {
+                        zip.Write(text, 0, text.Length);
+                    }
+                    context.Response.Close();
+                }
+            });
+            try
+            {
+                Assert.Equal("GET  中文", WebViews.Get(url, "utf-8"));
+                Assert.Equal("POST a=1 中文", new WebViews(url, "utf-8").Post("a=1"));
+            }
+            finally
+            {
+                listener.Stop();
+            }
         }
 
         [Fact]
@@ -81,6 +125,33 @@ namespace demo1.Tests
             Assert.Equal(4, analog.BuyCount);
             Assert.Equal(new[] { "001", "002", "003", "004" }, seen.Select(l => l.Phase));
             Assert.DoesNotContain(seen, l => l.LogType == LogType.Winning);
+            Assert.Equal(seen.Sum(l => l.Money), analog.MoenyAll, 6);
+
+            // A line of two bets (a wait of one) one over the limit loses its last bet.
+            seen.Clear();
+            analog = NewAnalog(1, 4, 3, seen);
+            analog.AddLine(new PlanLineData("2026-01-01", "001-003期 历史王五星独胆(12) 003期 55555挂"));
+            Assert.True(analog.AddLine(new PlanLineData("2026-01-01", "004-006期 历史王五星独胆(12) 006期 55555挂")));
+            Assert.Equal(new[] { "002", "003", "005" }, seen.Select(l => l.Phase));
+            Assert.Equal(seen.Sum(l => l.Money), analog.MoenyAll, 6);
+
+            // A hit in a phase the wait skips ends the line with no bet.
+            seen.Clear();
+            analog = NewAnalog(2, 4, 100, seen);
+            analog.AddLine(new PlanLineData("2026-01-01", "001-003期 历史王五星独胆(12) 001期 12000中"));
+            Assert.Empty(seen);
+            Assert.Equal(0, analog.BuyCount);
+        }
+
+        [Fact]
+        public void EarlierSimulatorTrimsTheBetsOverItsLimitFromTheEnd()
+        {
+            var analog = new InvestmentSimulator.Analog(0, 4, 9.8, 4);
+            analog.AddLine(new InvestmentSimulator.PlanLineData("2026-01-01", "001-003期 历史王五星独胆(12) 003期 55555挂"));
+            Assert.True(analog.AddLine(new InvestmentSimulator.PlanLineData("2026-01-01", "004-006期 历史王五星独胆(12) 005期 12000中")));
+            Assert.Equal(4, analog.BuyCount);
+            Assert.Equal(new[] { "001", "002", "003", "004" }, analog.Logs.Select(l => l.Phase));
+            Assert.Equal(analog.Logs.Sum(l => l.Money), analog.MoenyAll, 6);
         }
     }
 }

@@ -18,10 +18,13 @@ namespace demo1.From_GeRenXinXi_UserControl
             Panel pan = (Panel)sender;
             // Draws a one-pixel gray border inset by 2 px on the right and bottom. For the 344x148
             // panel, the right edge is at x=342 and the bottom edge at y=146.
-            e.Graphics.DrawLine(new Pen(Color.FromArgb(220, 220, 220)), 0, 0, 0, pan.Height - 2);
-            e.Graphics.DrawLine(new Pen(Color.FromArgb(220, 220, 220)), 0, 0, pan.Width - 2, 0);
-            e.Graphics.DrawLine(new Pen(Color.FromArgb(220, 220, 220)), pan.Width - 2, pan.Height - 2, 0, pan.Height - 2);
-            e.Graphics.DrawLine(new Pen(Color.FromArgb(220, 220, 220)), pan.Width - 2, pan.Height - 2, pan.Width - 2, 0);
+            using (Pen pen = new Pen(Color.FromArgb(220, 220, 220)))
+            {
+                e.Graphics.DrawLine(pen, 0, 0, 0, pan.Height - 2);
+                e.Graphics.DrawLine(pen, 0, 0, pan.Width - 2, 0);
+                e.Graphics.DrawLine(pen, pan.Width - 2, pan.Height - 2, 0, pan.Height - 2);
+                e.Graphics.DrawLine(pen, pan.Width - 2, pan.Height - 2, pan.Width - 2, 0);
+            }
         }
 
         /// <summary>
@@ -57,8 +60,9 @@ namespace demo1.From_GeRenXinXi_UserControl
             }
             try
             {
+                // Escaped, so a password holding &, +, % or = reaches the server as typed.
                 string postData = 
-                    "oldpassword="+wtbOldPassword.Text+"&newpassword="+wtbNewPassword.Text+"&repassword="+wtbRepeatNewPassword.Text;
+                    "oldpassword="+Uri.EscapeDataString(wtbOldPassword.Text)+"&newpassword="+Uri.EscapeDataString(wtbNewPassword.Text)+"&repassword="+Uri.EscapeDataString(wtbRepeatNewPassword.Text);
                 DataAccess<DataClass<string>> dataAccess = new DataAccess<DataClass<string>>(FunctionAddress.changePassword);
                 DataClass<string> dataClass = dataAccess.DataAccess_Post( postData);
                 

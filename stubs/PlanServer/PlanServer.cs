@@ -71,6 +71,8 @@ namespace PlanServerStub
         public string Version { get; set; } = "1.07";
         /// <summary>The server's clock; a test may fix it.</summary>
         public Func<DateTime> Clock { get; set; } = () => DateTime.Now;
+        /// <summary>For tests: sees each request's path and body first; an answer it gives replaces the server's.</summary>
+        public Func<string, string, object> Intercept { get; set; }
         /// <summary>Draws the lucky numbers; a test may seed it.</summary>
         public Random Random { get; set; } = new Random();
         public string Root => $"http://127.0.0.1:{Port}/tp/public/";
@@ -154,10 +156,13 @@ namespace PlanServerStub
                     Reply(context, Encoding.UTF8.GetBytes("<html><head><meta charset=\"utf-8\"></head><body>" + HttpUtility.HtmlEncode(text) + "</body></html>"), "text/html; charset=utf-8");
                     return;
                 }
-                object answer;
-                lock (sync)
+                object answer = Intercept?.Invoke(path, body);
+                if (answer == null)
                 {
-                    answer = Answer(path, form);
+                    lock (sync)
+                    {
+                        answer = Answer(path, form);
+                    }
                 }
                 if (answer == null)
                 {

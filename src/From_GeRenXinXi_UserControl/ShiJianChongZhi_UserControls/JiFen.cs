@@ -33,9 +33,11 @@ namespace demo1.From_GeRenXinXi_UserControl.ShiJianChongZhi_UserControls
 
         private void btIntegralRecharge_Click(object sender, EventArgs e)
         {
-            // Requires ButtonGroup to be filled by CreateIntegralPackage. The checked package's id
-            // is sent in both modes, and flag tells the server which one applies.
-            string postData = "days=" + this.tbMoreIntegral.Text + "&mealid=" + this.more_Text_BtIntegral.ButtonGroup[this.more_Text_BtIntegral.CheckType].id;
+            // The checked package's id is sent in both modes, and flag tells the server which one
+            // applies. Before CreateIntegralPackage has filled ButtonGroup, the id is empty.
+            var packages = this.more_Text_BtIntegral.ButtonGroup;
+            int checkType = this.more_Text_BtIntegral.CheckType;
+            string postData = "days=" + this.tbMoreIntegral.Text + "&mealid=" + (packages != null && checkType >= 0 && checkType < packages.Count ? packages[checkType].id : "");
             if (this.more_Text_BtIntegral.UseThisButton)
             {
                 postData += "&flag=1";
@@ -120,31 +122,30 @@ namespace demo1.From_GeRenXinXi_UserControl.ShiJianChongZhi_UserControls
                 tbMoreText = "0";
             }
             // Debounce: each edit replaces the pending timer, so the preview request goes out only
-            // after 100 ms without typing.
+            // after 100 ms without typing. The days are read here, on the UI thread.
             tiIntergral?.Stop();
             tiIntergral = new System.Timers.Timer(100);
-            tiIntergral.Elapsed += new ElapsedEventHandler(tiIntergral_Enabled);
+            tiIntergral.Elapsed += (timer, elapsed) => tiIntergral_Enabled(timer, tbMoreText);
             tiIntergral.Start();
         }
 
         /// <summary>
         /// Runs on a thread-pool thread, so the label update goes through Invoke.
         /// </summary>
-        private void tiIntergral_Enabled(object sender, EventArgs e)
+        private void tiIntergral_Enabled(object sender, string days)
         {
+            // Each timer asks once: it stops itself first, so a failed call is not repeated.
+            ((System.Timers.Timer)sender).Stop();
             try
             {
                 DataAccess<DataClass<string>> dataAccess
                    = new DataAccess<DataClass<string>>(FunctionAddress.scoreExplain);
                 DataClass<string> rechargeResult
-                    = dataAccess.DataAccess_Post("days=" + tbMoreIntegral.Text);
+                    = dataAccess.DataAccess_Post("days=" + days);
                 this.Invoke(new Action(() =>
                 {
                     lbTipIntegral.Text = rechargeResult.data;
                 }));
-                // AutoReset defaults to true, so the timer stops only after a successful preview.
-                // A failed call repeats every 100 ms.
-                tiIntergral.Stop();
             }
             catch (KnownException ex)
             {
@@ -190,9 +191,9 @@ namespace demo1.From_GeRenXinXi_UserControl.ShiJianChongZhi_UserControls
             {
                 MessageBox.Show(ex.Message);
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-
+                MessageBox.Show("服务器链接失败！\r\n" + ex.Message);
             }
         }
 

@@ -48,9 +48,9 @@ namespace demo1.From_GeRenXinXi_UserControl.ShiJianChongZhi_UserControls
             {
                 MessageBox.Show(re_ex.Message);
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-
+                MessageBox.Show("服务器链接失败！\r\n" + ex.Message);
             }
         }
         void WriteBalancePackage(DataClass<selectAccountEx[]> data)
@@ -66,8 +66,11 @@ namespace demo1.From_GeRenXinXi_UserControl.ShiJianChongZhi_UserControls
         private void btBalanceRecharge_Click(object sender, EventArgs e)//点击余额充值按钮
         {
             // The meal id of the selected package is always sent, even in the typed-days branch,
-            // and the days text is always sent too; it is empty after a package click.
-            string post = "days=" + tbMoreBalance.Text + "&mealid=" + this.more_Text_BtBalance.ButtonGroup[this.more_Text_BtBalance.CheckType].id;
+            // and the days text is always sent too; it is empty after a package click. With no
+            // package loaded or chosen, the id is empty.
+            var packages = this.more_Text_BtBalance.ButtonGroup;
+            int checkType = this.more_Text_BtBalance.CheckType;
+            string post = "days=" + tbMoreBalance.Text + "&mealid=" + (packages != null && checkType >= 0 && checkType < packages.Count ? packages[checkType].id : "");
 
             if (this.more_Text_BtBalance.UseThisButton)
             {
@@ -146,24 +149,23 @@ namespace demo1.From_GeRenXinXi_UserControl.ShiJianChongZhi_UserControls
                 isNumber = "0";
             }
 
-            // Elapsed runs on a pool thread, so the label is updated through Invoke. The timer
-            // fires every 100 ms until a request succeeds, because Stop is only reached after the
-            // update. The timer of the previous edit is stopped first, as JiFen does.
+            // Elapsed runs on a pool thread, so the label is updated through Invoke and the days are
+            // read here, on the UI thread. Each timer asks once: it stops itself first. The timer
+            // of the previous edit is stopped first, as JiFen does.
             tiBalance?.Stop();
             tiBalance = new System.Timers.Timer(100);//新建计时器，第一个参数为毫秒值,1000就是1秒
-            tiBalance.Elapsed += new System.Timers.ElapsedEventHandler(tiBalance_Enabled);//开始
+            tiBalance.Elapsed += (timer, elapsed) => tiBalance_Enabled(timer, isNumber);//开始
             tiBalance.Start();
         }
-        void tiBalance_Enabled(object sender, EventArgs e)
+        void tiBalance_Enabled(object sender, string days)
         {
+            ((System.Timers.Timer)sender).Stop();
             try
             {
                 DataAccess<DataClass<string>> DAendAmount = new DataAccess<DataClass<string>>(FunctionAddress.amountExplain);
-                DataClass<string> usageResult = DAendAmount.DataAccess_Post("days=" + tbMoreBalance.Text);
+                DataClass<string> usageResult = DAendAmount.DataAccess_Post("days=" + days);
 
                 this.Invoke(new Action(() => { lbTipBalance.Text = usageResult.data; }));
-
-                tiBalance.Stop();
             }
             catch (KnownException ex)
             {
