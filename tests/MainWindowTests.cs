@@ -81,13 +81,16 @@ namespace demo1.Tests
         public void MainPanelAndItsDrawsAreLoadedAgainAfterAFailure()
         {
             DateTime at = FixClock();
-            int failures = 0;
-            Ui.Server.Intercept = (path, body) => path == "homepage" && Interlocked.Increment(ref failures) == 1 ? new { msg = "数据缺失" } : null;
             Form1 main = Login(Ui.NewUserName(), at.AddDays(30));
             string firstLine = Ui.Server.Plan(1, at.Date, at).First().Line();
-            Ui.WaitFor(() => Lines(main, "listBox").FirstOrDefault() == firstLine, "the plan loaded again", 40);
+            Ui.WaitFor(() => Lines(main, "listBox").FirstOrDefault() == firstLine, "the plan");
+            Ui.WaitQuiet();
+            int homepages = 0;
+            Ui.Server.Intercept = (path, body) => path == "homepage" && Interlocked.Increment(ref homepages) == 1 ? new { msg = "数据缺失" } : null;
+            Ui.ClickControl(main, "btMainForm");
+            Ui.WaitFor(() => homepages == 2, "the main panel asked again", 40);
 
-            failures = 0;
+            int failures = 0;
             Ui.Server.Intercept = (path, body) => path == "historyticket" && Interlocked.Increment(ref failures) == 1 ? new { msg = "数据缺失" } : null;
             Ui.Click(main, "btTianJing");
             string draw = "   第 072 期|" + string.Concat(PlanServer.Draw(2, at.Date, 72).Select(c => "  " + c));
@@ -147,10 +150,10 @@ namespace demo1.Tests
             LiShiJiLu history = Ui.WaitOpen<LiShiJiLu>();
             Ui.WaitFor(() => Lines(history, "listBox").Count > 1 && Rows(history, "lvHistoricalLottery").Count > 1, "the history window loaded");
 
-            // The replies for 云南 come after those for 天津, chosen next.
+            // The plan for 云南 comes after the history of 天津, chosen next.
             Ui.Server.Intercept = (path, body) =>
             {
-                if (PlanServer.ParseForm(body).TryGetValue("stu", out string stu) && stu == "3") Thread.Sleep(3000);
+                if (path == "historyplan" && PlanServer.ParseForm(body)["stu"] == "3") Thread.Sleep(3000);
                 return null;
             };
             Ui.Click(history, "btYunNan");
