@@ -1023,14 +1023,18 @@ namespace demo1 {
             if ( chart2 != null ) {
                 chart2 = null;
             }
-            // Removing the previous chart by name keeps one chart per panel. The scroll bar is
-            // reset to match the new chart at x = 0.
+            // Removing the previous chart by name, and disposing it, keeps one chart per panel. The
+            // scroll bar is reset to match the new chart at x = 0.
             if ( panel1.Controls.Find("newChart", true).Count() > 0 ) {
-                panel1.Controls.Remove(panel1.Controls.Find("newChart", true).First());
+                Control oldChart = panel1.Controls.Find("newChart", true).First();
+                panel1.Controls.Remove(oldChart);
+                oldChart.Dispose();
                 hScrollBar1.Value = 0;
             }
             if ( panel2.Controls.Find("newChart2", true).Count() > 0 ) {
-                panel2.Controls.Remove(panel2.Controls.Find("newChart2", true).First());
+                Control oldChart2 = panel2.Controls.Find("newChart2", true).First();
+                panel2.Controls.Remove(oldChart2);
+                oldChart2.Dispose();
                 hScrollBar2.Value = 0;
             }
 

@@ -270,16 +270,20 @@ namespace demo1
                 chart1 = null;
             if (chart2 != null)
                 chart2 = null;
-            // Drops the previous chart by name before a new one is added at x = 0. The scroll bar
-            // is reset to match that position.
+            // Drops and disposes the previous chart, found by name, before a new one is added at
+            // x = 0. The scroll bar is reset to match that position.
             if (panel1.Controls.Find("newChart", true).Count() > 0)
             {
-                panel1.Controls.Remove(panel1.Controls.Find("newChart", true).First());
+                Control oldChart = panel1.Controls.Find("newChart", true).First();
+                panel1.Controls.Remove(oldChart);
+                oldChart.Dispose();
                 hScrollBar1.Value = 0;
             }
             if (panel2.Controls.Find("newChart2", true).Count() > 0)
             {
-                panel2.Controls.Remove(panel2.Controls.Find("newChart2", true).First());
+                Control oldChart2 = panel2.Controls.Find("newChart2", true).First();
+                panel2.Controls.Remove(oldChart2);
+                oldChart2.Dispose();
                 hScrollBar2.Value = 0;
             }
             List<string> tempDeaf = new List<string>();

@@ -12,6 +12,9 @@ namespace demo1.Tests
 {
     public class MainWindowTests : UiTest
     {
+        /// <summary>The row of the draw of 072, the latest at the fixed clock's 12:05.</summary>
+        static string LatestDrawRow(int lid, DateTime at) => "   第 072 期|" + string.Concat(PlanServer.Draw(lid, at.Date, 72).Select(c => "  " + c));
+
         [Fact]
         public void EachBarButtonOpensItsWindow()
         {
@@ -49,7 +52,7 @@ namespace demo1.Tests
             Form1 main = Login(Ui.NewUserName(), at.AddDays(30));
             string firstLine = Ui.Server.Plan(1, at.Date, at).First().Line();
             Ui.WaitFor(() => Lines(main, "listBox").FirstOrDefault() == firstLine, "today's plan");
-            Ui.WaitFor(() => Rows(main, "lvHistoricalLottery").FirstOrDefault() == "   第 072 期|" + string.Concat(PlanServer.Draw(1, at.Date, 72).Select(c => "  " + c)), "the latest draw");
+            Ui.WaitFor(() => Rows(main, "lvHistoricalLottery").FirstOrDefault() == LatestDrawRow(1, at), "the latest draw");
             Assert.Equal("第072期，距离下次开奖还有：", Ui.Text(main, "label4"));
             Ui.WaitFor(() => Regex.IsMatch(Ui.Text(main, "lbTime"), @"^\d\d:\d\d$"), "the countdown");
             string notice = Ui.Text(main, "lbExpert");
@@ -60,7 +63,7 @@ namespace demo1.Tests
             Ui.WaitFor(() => Lines(main, "listBox").FirstOrDefault() == tianJing, "the other city's plan");
             Assert.Equal(2, UserConfig.ChooseCity);
             // The other city has as many draws so far; its own are shown.
-            Ui.WaitFor(() => Rows(main, "lvHistoricalLottery").FirstOrDefault() == "   第 072 期|" + string.Concat(PlanServer.Draw(2, at.Date, 72).Select(c => "  " + c)), "the other city's draws");
+            Ui.WaitFor(() => Rows(main, "lvHistoricalLottery").FirstOrDefault() == LatestDrawRow(2, at), "the other city's draws");
 
             // The next reload waits for the next draw on the server's clock, whichever way the local clock is off.
             DateTime behind = DateTime.Now.AddMinutes(-30);
@@ -93,7 +96,7 @@ namespace demo1.Tests
             int failures = 0;
             Ui.Server.Intercept = (path, body) => path == "historyticket" && Interlocked.Increment(ref failures) == 1 ? new { msg = "数据缺失" } : null;
             Ui.Click(main, "btTianJing");
-            string draw = "   第 072 期|" + string.Concat(PlanServer.Draw(2, at.Date, 72).Select(c => "  " + c));
+            string draw = LatestDrawRow(2, at);
             Ui.WaitFor(() => Rows(main, "lvHistoricalLottery").FirstOrDefault() == draw, "the draws loaded again", 40);
         }
 
@@ -159,7 +162,7 @@ namespace demo1.Tests
             Ui.Click(history, "btYunNan");
             Ui.Click(history, "btTianJing");
             string tianJing = Ui.Server.Plan(2, at.Date, at).First().Line();
-            string draw = "   第 072 期|" + string.Concat(PlanServer.Draw(2, at.Date, 72).Select(c => "  " + c));
+            string draw = LatestDrawRow(2, at);
             Ui.WaitFor(() => Lines(history, "listBox").FirstOrDefault() == tianJing && Rows(history, "lvHistoricalLottery").FirstOrDefault() == draw && Ui.Text(history, "lbNoWin").StartsWith("天津"), "天津's history");
             Thread.Sleep(4000);
             Assert.Equal(tianJing, Lines(history, "listBox").First());
