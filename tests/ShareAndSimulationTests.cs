@@ -104,7 +104,7 @@ namespace demo1.Tests
 
         /// <summary>
         /// Bets come in the order of their days and phases, each once, on the days walked from
-        /// each day with a missed window (the walk from it inside the last one is not started).
+        /// each day with a missed window; such a day inside an earlier walk starts no walk of its own.
         /// </summary>
         static void CheckWalk(IEnumerable<string> report, DateTime start, DateTime at, int followDays, bool firstDayWaits)
         {
